@@ -198,14 +198,14 @@ namespace Data_Filter_2
                     source[i] = data[i];
                 }
 
-                double[] filterminmax = MinMax(filt);
+                double[] filterminmax = minmax(filt);
                 // Min and max are cut to three decimals by truncation toward zero. For example,
                 // 3.14159 becomes 3.141 and -2.3456 becomes -2.345. Values beyond the int range
                 // overflow in the cast.
                 filterminmax[0] = ((int)(filterminmax[0] * 1000)) / 1000.0;
                 filterminmax[1] = ((int)(filterminmax[1] * 1000)) / 1000.0;
 
-                double[] sourceminmax = MinMax(data);
+                double[] sourceminmax = minmax(data);
                 sourceminmax[0] = ((int)(sourceminmax[0] * 1000)) / 1000.0;
                 sourceminmax[1] = ((int)(sourceminmax[1] * 1000)) / 1000.0;
 
@@ -477,12 +477,12 @@ namespace Data_Filter_2
         {
             try
             {
-                var ma = MinMax(data);
+                var ma = minmax(data);
                 ShiftYBox.Value = -(decimal)(ma[0] + ma[1]) / 2;
             }
             catch
             {
-                MinMax(data);
+                minmax(data);
                 ShiftYBox.Value = ShiftYBox.Maximum;
             }
         }

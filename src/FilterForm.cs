@@ -32,7 +32,7 @@ namespace Data_Filter_2
         readonly Rectangle popisovepole = new Rectangle(0, 0, 110, 37);
         readonly Rectangle popisovepoleinterne1 = new Rectangle(2, 2, 50, 35);
         readonly Rectangle popisovepoleinterne2 = new Rectangle(51, 2, 59, 35);
-        readonly Rectangle errormessagerectangle = new Rectangle(2, 2, 200, 36);
+        Rectangle errormessagerectangle = new Rectangle(2, 2, 200, 36);
 
         int line = 1;
         double filter = 100;
