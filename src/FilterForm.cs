@@ -9,6 +9,7 @@ using Data_Filter_2.Properties;
 using System.IO.Compression;
 using System.Runtime.InteropServices;
 using System.Drawing.Drawing2D;
+using System.Globalization;
 
 namespace Data_Filter_2
 {
@@ -178,12 +179,12 @@ namespace Data_Filter_2
                 foreach (string a in all2)
                 {
                     string a2 = a.Substring(0, a.Length);
-                    a2 = a2.Replace('.', ',');
+                    a2 = a2.Replace(',', '.');
                     try
                     {
                         if (a2 != null || a2 != "" || a2 != " ")
                         {
-                            dvalues.Add(Convert.ToDouble(a2));
+                            dvalues.Add(Convert.ToDouble(a2, CultureInfo.InvariantCulture));
                         }
                     }
                     catch (Exception exp)
@@ -308,10 +309,10 @@ namespace Data_Filter_2
                             {
                                 // Everything after the separating spaces is parsed as the value.
                                 string a2 = alllines[j].Substring(c);
-                                a2 = a2.Replace('.', ',');
+                                a2 = a2.Replace(',', '.');
                                 if (a2 != null || a2 != "" || a2 != " ")
                                 {
-                                    dvalues.Add(Convert.ToDouble(a2));
+                                    dvalues.Add(Convert.ToDouble(a2, CultureInfo.InvariantCulture));
                                 }
                             }
                             catch (Exception exp)
@@ -449,12 +450,12 @@ namespace Data_Filter_2
                             foreach (string a in all)
                             {
                                 string a2 = a.Substring(0, a.Length);
-                                a2 = a2.Replace('.', ',');
+                                a2 = a2.Replace(',', '.');
                                 try
                                 {
                                     if (a2 != null || a2 != "" || a2 != " ")
                                     {
-                                        dvalues.Add(Convert.ToDouble(a2));
+                                        dvalues.Add(Convert.ToDouble(a2, CultureInfo.InvariantCulture));
                                     }
                                 }
                                 catch (Exception exp)
