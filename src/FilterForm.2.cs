@@ -722,6 +722,157 @@ namespace Data_Filter_2
 
 
         /// <summary>
+        /// Runs the filter type chosen in FilterTypeBox over a and returns a new array of the same
+        /// length. With no selection the first type is used. f = filter / 10000 is the "% of new"
+        /// that SetFilter shows; c = filter / 100 is 1 at the slider's start value 100.
+        /// </summary>
+        double[] SelectFilterFunction(double[] a)
+        {
+            double[] y = new double[a.Length];
+            double f = filter / 10000;
+            double c = filter / 100;
+
+            switch (FilterTypeBox.SelectedIndex)
+            {
+                case 1:
+                    // Speed of changes limitation: each step is clamped to the limit that
+                    // SetFilter shows, filter / trashdivider.
+                    double s = filter / trashdivider;
+                    y[0] = a[0];
+                    for (int i = 1; i < a.Length; i++)
+                    {
+                        double step = a[i] - y[i - 1];
+                        if (step > s) step = s;
+                        if (step < -s) step = -s;
+                        y[i] = y[i - 1] + step;
+                    }
+                    break;
+                case 2:
+                    // Lead-Lag: the lag of the first type plus a lead on the input's change.
+                    y[0] = a[0];
+                    double lag = a[0];
+                    for (int i = 1; i < a.Length; i++)
+                    {
+                        lag = lag + f * (a[i] - lag);
+                        y[i] = lag + (1 - f) * (a[i] - a[i - 1]);
+                    }
+                    break;
+                case 3:
+                    // Repair 1: the last two samples have no a[i+2] and are copied.
+                    for (int i = 0; i < a.Length; i++)
+                    {
+                        if (i + 2 < a.Length) y[i] = (a[i] + a[i + 2]) / 2;
+                        else y[i] = a[i];
+                    }
+                    break;
+                case 4:
+                    // Repair 2: the last two samples are copied, as in Repair 1.
+                    for (int i = 0; i < a.Length; i++)
+                    {
+                        if (i + 2 < a.Length) y[i] = (a[i] + a[i + 1] + a[i + 2]) / 3;
+                        else y[i] = a[i];
+                    }
+                    break;
+                case 5:
+                    // Square root: below zero the root of the magnitude is taken, negated.
+                    for (int i = 0; i < a.Length; i++)
+                    {
+                        if (a[i] >= 0) y[i] = Math.Sqrt(a[i]);
+                        else y[i] = -Math.Sqrt(-a[i]);
+                    }
+                    break;
+                case 6:
+                    for (int i = 0; i < a.Length; i++) y[i] = a[i] * c;
+                    break;
+                case 7:
+                    for (int i = 0; i < a.Length; i++) y[i] = a[i] + c;
+                    break;
+                case 8:
+                    // Fast Fourier: the data is zero-padded to the next power of two N and
+                    // transformed by an in-place radix-2 FFT. The first a.Length amplitudes are
+                    // kept, scaled by 2 / N. For example, 5 samples give N = 8.
+                    int n = 1;
+                    int bits = 0;
+                    while (n < a.Length) { n *= 2; bits++; }
+                    double[] re = new double[n];
+                    double[] im = new double[n];
+                    for (int i = 0; i < a.Length; i++)
+                    {
+                        int r = 0;
+                        for (int b = 0; b < bits; b++)
+                            if (((i >> b) & 1) == 1) r |= 1 << (bits - 1 - b);
+                        re[r] = a[i];
+                    }
+                    for (int len = 2; len <= n; len *= 2)
+                    {
+                        double angle = -2 * Math.PI / len;
+                        for (int start = 0; start < n; start += len)
+                        {
+                            for (int k = 0; k < len / 2; k++)
+                            {
+                                double wr = Math.Cos(angle * k);
+                                double wi = Math.Sin(angle * k);
+                                int u = start + k;
+                                int v = start + k + len / 2;
+                                double tr = re[v] * wr - im[v] * wi;
+                                double ti = re[v] * wi + im[v] * wr;
+                                re[v] = re[u] - tr;
+                                im[v] = im[u] - ti;
+                                re[u] = re[u] + tr;
+                                im[u] = im[u] + ti;
+                            }
+                        }
+                    }
+                    for (int k = 0; k < a.Length; k++)
+                        y[k] = Math.Sqrt(re[k] * re[k] + im[k] * im[k]) * 2 / n;
+                    break;
+                default:
+                    // Filter: each output moves the fraction f of the way to the new sample.
+                    y[0] = a[0];
+                    for (int i = 1; i < a.Length; i++)
+                        y[i] = y[i - 1] + f * (a[i] - y[i - 1]);
+                    break;
+            }
+            return y;
+        }
+
+
+
+
+        /// <summary>
+        /// Keeps the points whose X lies inside the picture box, plus the neighbour just outside
+        /// on each side, so the line still reaches the edges. The order is kept.
+        /// </summary>
+        Point[] cut(Point[] p)
+        {
+            List<Point> inside = new List<Point>();
+            for (int i = 0; i < p.Length; i++)
+            {
+                bool visible = p[i].X >= 0 && p[i].X <= ImageBox.Width;
+                bool leftneighbour = p[i].X < 0 && i + 1 < p.Length && p[i + 1].X >= 0;
+                bool rightneighbour = p[i].X > ImageBox.Width && i > 0 && p[i - 1].X <= ImageBox.Width;
+                if (visible || leftneighbour || rightneighbour) inside.Add(p[i]);
+            }
+            return inside.ToArray();
+        }
+
+
+
+
+        /// <summary>
+        /// Element-wise mean of the forward and backward passes of double-side filtering.
+        /// </summary>
+        double[] AverageFields(double[] a, double[] b)
+        {
+            double[] r = new double[a.Length];
+            for (int i = 0; i < a.Length; i++) r[i] = (a[i] + b[i]) / 2;
+            return r;
+        }
+
+
+
+
+        /// <summary>
         /// Controls that need data are enabled only when there are at least 3 samples, the same
         /// limit the painter uses.
         /// </summary>

@@ -228,6 +228,38 @@ namespace Data_Filter_2
             }
         }
 
+        /// <summary>
+        /// Arithmetic mean of all values.
+        /// </summary>
+        static double AverageAll(double[] a)
+        {
+            double sum = 0;
+            for (int i = 0; i < a.Length; i++) sum += a[i];
+            return sum / a.Length;
+        }
+
+        /// <summary>
+        /// Population standard deviation, the root of the mean squared distance from the mean.
+        /// </summary>
+        static double StdDev(double[] a)
+        {
+            double average = AverageAll(a);
+            double sum = 0;
+            for (int i = 0; i < a.Length; i++) sum += (a[i] - average) * (a[i] - average);
+            return Math.Sqrt(sum / a.Length);
+        }
+
+        /// <summary>
+        /// Sorts the given array in place and returns its middle value. An even length gives the
+        /// mean of the two middle values; for example, 1, 2, 3, 10 gives 2.5.
+        /// </summary>
+        static double Median(double[] a)
+        {
+            Array.Sort(a);
+            if (a.Length % 2 == 1) return a[a.Length / 2];
+            return (a[a.Length / 2 - 1] + a[a.Length / 2]) / 2;
+        }
+
 
         void SaveFilteredData(Object sender, EventArgs e)
         {
@@ -350,6 +382,34 @@ namespace Data_Filter_2
             }
             pro.layers[LayersAdd.SelectedIndex].data = data;
         }
+        /// <summary>
+        /// Returns an ascending copy, sorted by Shell sort with gaps halved down to 1.
+        /// </summary>
+        static double[] ShellSort(double[] a)
+        {
+            double[] r = new double[a.Length];
+            for (int i = 0; i < a.Length; i++) r[i] = a[i];
+            for (int gap = r.Length / 2; gap > 0; gap /= 2)
+            {
+                for (int i = gap; i < r.Length; i++)
+                {
+                    double value = r[i];
+                    int j = i;
+                    for (; j >= gap && r[j - gap] > value; j -= gap) r[j] = r[j - gap];
+                    r[j] = value;
+                }
+            }
+            return r;
+        }
+        /// <summary>
+        /// Returns a copy in reversed order; the given array is left as it is.
+        /// </summary>
+        static double[] Reverse(double[] a)
+        {
+            double[] r = new double[a.Length];
+            for (int i = 0; i < a.Length; i++) r[i] = a[a.Length - 1 - i];
+            return r;
+        }
         void MakeDifferences(object sender, EventArgs e)
         {
             // Differences only runs for more than four samples. The cursor range then follows the
@@ -361,6 +421,15 @@ namespace Data_Filter_2
                 CursorPos.Maximum = data.Length;
             }
             invalid = true;
+        }
+        /// <summary>
+        /// Differences of neighbours, one shorter than a: r[i] = a[i+1] - a[i].
+        /// </summary>
+        double[] Differences(double[] a)
+        {
+            double[] r = new double[a.Length - 1];
+            for (int i = 0; i < r.Length; i++) r[i] = a[i + 1] - a[i];
+            return r;
         }
         void SaveOriginalData(Object sender, EventArgs e)
         {
@@ -411,9 +480,34 @@ namespace Data_Filter_2
         {
             CalibrateData(data);
         }
+        /// <summary>
+        /// Scales a in place so its largest absolute value becomes 255, the border of the range
+        /// -255 to 255. All-zero data is left as it is.
+        /// </summary>
+        void CalibrateData(double[] a)
+        {
+            double max = 0;
+            for (int i = 0; i < a.Length; i++)
+                if (Math.Abs(a[i]) > max) max = Math.Abs(a[i]);
+            if (max > 0)
+            {
+                double p = 255 / max;
+                for (int i = 0; i < a.Length; i++) a[i] = a[i] * p;
+            }
+            invalid = true;
+        }
         void ConvertToIntegersNow(Object sender, EventArgs e)
         {
             ConvertToIntegers(data);
+        }
+        /// <summary>
+        /// Cuts every value in place to a whole number by an int cast, toward zero. For example,
+        /// -1.7 becomes -1.
+        /// </summary>
+        void ConvertToIntegers(double[] a)
+        {
+            for (int i = 0; i < a.Length; i++) a[i] = (int)a[i];
+            invalid = true;
         }
         void SwitchSidesNow(Object sender, EventArgs e)
         {
@@ -422,16 +516,52 @@ namespace Data_Filter_2
             FilterForm.ReverseVoid(data);
             invalid = true;
         }
+        /// <summary>
+        /// Reverses a in place.
+        /// </summary>
+        static void ReverseVoid(double[] a)
+        {
+            for (int i = 0, j = a.Length - 1; i < j; i++, j--)
+            {
+                double tmp = a[i];
+                a[i] = a[j];
+                a[j] = tmp;
+            }
+        }
         void MakeAdditivesNow(Object sender, EventArgs e)
         {
             data = Additives(data);
             pro.layers[LayersAdd.SelectedIndex].data = data;
             invalid = true;
         }
+        /// <summary>
+        /// Running sum: r[i] = r[i-1] + a[i], starting from r[0] = a[0].
+        /// </summary>
+        double[] Additives(double[] a)
+        {
+            double[] r = new double[a.Length];
+            double sum = 0;
+            for (int i = 0; i < a.Length; i++)
+            {
+                sum += a[i];
+                r[i] = sum;
+            }
+            return r;
+        }
         void AplyFiterNow(Object sender, EventArgs e)
         {
             if (data == null || data.Length < 3) return;
             AplyFilterToData(filt);
+        }
+        /// <summary>
+        /// The source takes the filtered values, src[ i ] = filt[ i ], and the selected layer
+        /// holds them.
+        /// </summary>
+        void AplyFilterToData(double[] filt)
+        {
+            for (int i = 0; i < data.Length; i++) data[i] = filt[i];
+            pro.layers[LayersAdd.SelectedIndex].data = data;
+            invalid = true;
         }
         void SetOneToOneNow(Object sender, EventArgs e)
         {
@@ -451,6 +581,13 @@ namespace Data_Filter_2
             FilterForm.VerticalFlip(data);
             invalid=true;
         }
+        /// <summary>
+        /// Negates every value in place, mirroring the graph about the X axis.
+        /// </summary>
+        static void VerticalFlip(double[] a)
+        {
+            for (int i = 0; i < a.Length; i++) a[i] = -a[i];
+        }
         void ImportTomoDataNow(Object sender, EventArgs e)
         {
             ImportTomoData();
@@ -468,6 +605,15 @@ namespace Data_Filter_2
             data = Substract(data, filt);
             pro.layers[LayersAdd.SelectedIndex].data = data;
             invalid = true;
+        }
+        /// <summary>
+        /// Element-wise difference a[i] - b[i], as long as a.
+        /// </summary>
+        double[] Substract(double[] a, double[] b)
+        {
+            double[] r = new double[a.Length];
+            for (int i = 0; i < a.Length; i++) r[i] = a[i] - b[i];
+            return r;
         }
         /// <summary>
         /// The Y shift is set to centre the signal on its midrange, -(min+max)/2. For example, min
