@@ -260,9 +260,9 @@ namespace Data_Filter_2.Tests
                 ((CheckBox)ui.Get("SubsetPlusOriginal")).Checked = false;
                 ui.Click("button2");
                 Assert.Equal(3, ui.Project.layers.Length);
-                Assert.Equal(new double[] { 1, 2, 3 }, ui.Project.layers[0].data.Take(3));
+                Assert.Equal(new double[] { 1, 2.5, 4 }, ui.Project.layers[0].data);
                 Assert.Equal(new double[] { 1.5, 3.5, 5.5 }, ui.Project.layers[1].data);
-                Assert.Equal(new double[] { 5, 4, 3 }, ui.Project.layers[2].data);
+                Assert.Equal(new double[] { 4, 4.5, 5 }, ui.Project.layers[2].data);
             }
         }
     }
