@@ -374,6 +374,88 @@ namespace Data_Filter_2
             }
         }
         /// <summary>
+        /// Replaces the project with parallel-beam projections of a bitmap, one layer per angle.
+        /// Projection k of n is taken at k * 180 / n degrees, so the angles cover half a turn.
+        /// </summary>
+        void CreateTomoProjections()
+        {
+            OpenFileDialog openFileDialog1 = new OpenFileDialog();
+            openFileDialog1.Title = "Select bitmap";
+            openFileDialog1.RestoreDirectory = true;
+            openFileDialog1.Filter = "Images *.bmp, *.png, *.jpg, *.gif|*.bmp;*.png;*.jpg;*.gif";
+            // File Browser
+            if (openFileDialog1.ShowDialog() != DialogResult.OK) return;
+            string file = openFileDialog1.FileName;
+
+            // The brightness of each pixel is (R + G + B) / 3.
+            double[,] bright;
+            try
+            {
+                using (Bitmap bmp = new Bitmap(file))
+                {
+                    bright = new double[bmp.Width, bmp.Height];
+                    for (int x = 0; x < bmp.Width; x++)
+                        for (int y = 0; y < bmp.Height; y++)
+                        {
+                            Color c = bmp.GetPixel(x, y);
+                            bright[x, y] = (c.R + c.G + c.B) / 3d;
+                        }
+                }
+            }
+            catch (Exception exc)
+            {
+                MessageBox.Show("Error: *" + file + "*\n" + exc.Message, "Wrong format or corupted file!",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            int count = 18;
+            using (ValueForm vf = new ValueForm(2, 360, count, "Set projection count"))
+            {
+                if (vf.ShowDialog() == DialogResult.OK)
+                {
+                    count = vf.v;
+                }
+            }
+
+            int w = bright.GetLength(0);
+            int h = bright.GetLength(1);
+            // The centre is a whole pixel, so at 0 and 90 degrees every pixel falls on a whole bin.
+            int cx = w / 2;
+            int cy = h / 2;
+            // Every pixel lies within half the diagonal of the centre, so bins 0 to 2 * (D / 2)
+            // hold them all. The centre falls on the middle bin, and the projection at 180 degrees
+            // would be the one at 0 degrees reversed.
+            int D = (int)Math.Ceiling(Math.Sqrt((double)w * w + (double)h * h));
+            int length = D / 2 * 2 + 1;
+
+            pro = new project();
+            for (int k = 0; k < count; k++)
+            {
+                double angle = k * 180d / count;
+                double cos = Math.Cos(angle * Math.PI / 180);
+                double sin = Math.Sin(angle * Math.PI / 180);
+                double[] projection = new double[length];
+                for (int x = 0; x < w; x++)
+                    for (int y = 0; y < h; y++)
+                    {
+                        projection[(int)Math.Round((x - cx) * cos + (y - cy) * sin) + D / 2] += bright[x, y];
+                    }
+                pro.AddLayer(new layer(projection, file + " - Projection " + k + " (" + angle + "°)"));
+            }
+
+            double[] mm = pro.MinMaxValue();
+            min = mm[0];
+            max = mm[1];
+            CreateList();
+            LayersAdd.SelectedIndex = 0;
+            this.Text = "Tomogram " + file;
+            SetLayerNow(null, null);
+            FitGraph();
+            DCShiftCancel(null, null);
+            invalid = true;
+        }
+        /// <summary>
         /// Fills the layer combo from the project and selects the first entry. With no layers it
         /// shows "Empty".
         /// </summary>
@@ -1006,6 +1088,67 @@ namespace Data_Filter_2
             }
             int indxn = LayersAdd.SelectedIndex;
             pro.AddLayer(new layer(data, "Saw - Length: " + samples + " Height:" + sawheight), indxn + 1);
+            CreateList();
+            if (LayersAdd.Items.Count + indxn == 1)
+            {
+                LayersAdd.SelectedIndex = indxn;
+            }
+            else
+            {
+                LayersAdd.SelectedIndex = indxn + 1;
+            }
+            FitGraph();
+            DCShiftCancel(null, null);
+            invalid = true;
+        }
+
+        void GenerateSin(object sender, EventArgs e)
+        {
+            using (Sinus sn = new Sinus(data, SampleRateBox.SelectedIndex))
+            {
+                // Cancel adds no layer.
+                if (sn.ShowDialog() != DialogResult.OK) return;
+                int indxn = LayersAdd.SelectedIndex;
+                pro.AddLayer(new layer(sn.database, "Sinus - Length: " + sn.database.Length), indxn + 1);
+                CreateList();
+                if (LayersAdd.Items.Count + indxn == 1)
+                {
+                    LayersAdd.SelectedIndex = indxn;
+                }
+                else
+                {
+                    LayersAdd.SelectedIndex = indxn + 1;
+                }
+                FitGraph();
+                DCShiftCancel(null, null);
+                invalid = true;
+            }
+        }
+
+        void GenerateSin2(object sender, EventArgs e)
+        {
+            // The first dialog sets the big wave, the second the small one. Cancel of either adds
+            // no layer.
+            double[] big;
+            using (Sinus sn = new Sinus(data, SampleRateBox.SelectedIndex))
+            {
+                if (sn.ShowDialog() != DialogResult.OK) return;
+                big = sn.database;
+            }
+            double[] small;
+            using (Sinus sn = new Sinus(data, SampleRateBox.SelectedIndex))
+            {
+                if (sn.ShowDialog() != DialogResult.OK) return;
+                small = sn.database;
+            }
+            // The sum runs over the shorter wave, so the longer one is cut to its length.
+            double[] sum = new double[Math.Min(big.Length, small.Length)];
+            for (int i = 0; i < sum.Length; i++)
+            {
+                sum[i] = big[i] + small[i];
+            }
+            int indxn = LayersAdd.SelectedIndex;
+            pro.AddLayer(new layer(sum, "2x Sinus - Length: " + sum.Length), indxn + 1);
             CreateList();
             if (LayersAdd.Items.Count + indxn == 1)
             {
