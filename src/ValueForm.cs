@@ -72,6 +72,7 @@ namespace Data_Filter_2
             AcceptButton = OkButton;
             AutoScaleDimensions = new SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
+            AutoSize = true;
             CancelButton = CancelButton1;
             ClientSize = new Size(274, 76);
             ControlBox = false;
