@@ -50,7 +50,7 @@ namespace Data_Filter_2
             binWriter.Write(ByteConvertor("RIFF"));
             // The RIFF size counts everything after this field: 36 more header bytes plus the data
             // bytes. For 1000 mono 16-bit samples this is 36 + 2000 = 2036.
-            binWriter.Write((uint)(36u + DataLenght * Channels * BlockAlign));
+            binWriter.Write((uint)(36u + DataLenght * BlockAlign));
             binWriter.Write(ByteConvertor("WAVE"));
 
             binWriter.Write(ByteConvertor("fmt "));
@@ -69,7 +69,7 @@ namespace Data_Filter_2
             binWriter.Write((ushort)BitsPerSample);
 
             binWriter.Write(ByteConvertor("data"));
-            binWriter.Write((uint)DataLenght * Channels * BlockAlign);
+            binWriter.Write((uint)DataLenght * BlockAlign);
 
             // The converter is chosen by byte width. The default branch covers the 1-byte case.
             switch (BlockAlign)

@@ -659,9 +659,9 @@ namespace Data_Filter_2
                 if (cut.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     // A cut result shorter than three samples is ignored and the old data is kept.
-                    // The result is not written back into the layer here.
                     if (cut.database.Length >= 3)
                         data = cut.database;
+                    pro.layers[LayersAdd.SelectedIndex].data = data;
                     FitGraph();
                     return;
                 }

@@ -18,6 +18,8 @@ namespace Data_Filter_2
 
         public double[] data = new double[0];  // Original data
         double[] filt = new double[0];  // Filtered data
+        // Read files turn '.' into ',', so ',' is the decimal mark whatever the culture.
+        static readonly NumberFormatInfo commaDecimal = new NumberFormatInfo { NumberDecimalSeparator = "," };
         string adr = "";        // Address of loaded file
 
         // Actual state
@@ -179,12 +181,12 @@ namespace Data_Filter_2
                 foreach (string a in all2)
                 {
                     string a2 = a.Substring(0, a.Length);
-                    a2 = a2.Replace(',', '.');
+                    a2 = a2.Replace('.', ',');
                     try
                     {
                         if (a2 != null || a2 != "" || a2 != " ")
                         {
-                            dvalues.Add(Convert.ToDouble(a2, CultureInfo.InvariantCulture));
+                            dvalues.Add(Convert.ToDouble(a2, commaDecimal));
                         }
                     }
                     catch (Exception exp)
@@ -309,10 +311,10 @@ namespace Data_Filter_2
                             {
                                 // Everything after the separating spaces is parsed as the value.
                                 string a2 = alllines[j].Substring(c);
-                                a2 = a2.Replace(',', '.');
+                                a2 = a2.Replace('.', ',');
                                 if (a2 != null || a2 != "" || a2 != " ")
                                 {
-                                    dvalues.Add(Convert.ToDouble(a2, CultureInfo.InvariantCulture));
+                                    dvalues.Add(Convert.ToDouble(a2, commaDecimal));
                                 }
                             }
                             catch (Exception exp)
@@ -347,8 +349,8 @@ namespace Data_Filter_2
                     if (fs != null) fs.Dispose();
                 }
             }
-            // This runs after a cancelled dialog too, and then works on the existing project.
-            if (pro.layers != null)
+            // A cancelled dialog has no file names and leaves the project as it was.
+            if (pro.layers != null && openFileDialog1.FileNames.Length > 0)
             {
 
                 double[] mm = pro.MinMaxValue();
@@ -532,12 +534,12 @@ namespace Data_Filter_2
                             foreach (string a in all)
                             {
                                 string a2 = a.Substring(0, a.Length);
-                                a2 = a2.Replace(',', '.');
+                                a2 = a2.Replace('.', ',');
                                 try
                                 {
                                     if (a2 != null || a2 != "" || a2 != " ")
                                     {
-                                        dvalues.Add(Convert.ToDouble(a2, CultureInfo.InvariantCulture));
+                                        dvalues.Add(Convert.ToDouble(a2, commaDecimal));
                                     }
                                 }
                                 catch (Exception exp)

@@ -30,7 +30,7 @@ namespace Data_Filter_2.Tests
             using (var ui = new Ui())
             {
                 ((CheckBox)ui.Get("DoubleSide")).Checked = true;
-                ui.Form.Close();
+                ui.Click("exitToolStripMenuItem");
             }
             using (var ui = new Ui())
             {
@@ -73,7 +73,7 @@ namespace Data_Filter_2.Tests
         }
 
         [Fact]
-        public void SaveSourceWritesTheSeriesCutToThreeDecimals()
+        public void SaveWritesSourceAndFilteredCutToThreeDecimalsAndOpenReadsThemBack()
         {
             var path = Ui.Temp("saved.mxd");
             File.Delete(path);
@@ -82,6 +82,15 @@ namespace Data_Filter_2.Tests
                 Dialogs.File(path);
                 ui.Click("sourceToolStripMenuItem");
                 Assert.Equal("1.234; -2; 3; 4.5;", File.ReadAllText(path).Trim());
+
+                var filtered = ui.Filt.Select(v => (int)(v * 1000) / 1000.0).ToArray();
+                File.Delete(path);
+                Dialogs.File(path);
+                ui.Click("filteredToolStripMenuItem");
+                Dialogs.File(path);
+                ui.Click("openFileToolStripMenuItem");
+                Assert.Equal(filtered, ui.Data);
+                Assert.NotEqual(ui.Project.layers[0].data, ui.Data);
             }
         }
 
@@ -107,26 +116,46 @@ namespace Data_Filter_2.Tests
                 var bytes = File.ReadAllBytes(outWav);
                 Assert.Equal(44 + 12, bytes.Length);
                 Assert.Equal(22050, BitConverter.ToInt32(bytes, 24));
+                Assert.Equal(12, BitConverter.ToInt32(bytes, 40));
                 Assert.Equal(new short[] { 100, -200, 300, -400, 500, -600 }, Enumerable.Range(0, 6).Select(i => BitConverter.ToInt16(bytes, 44 + 2 * i)));
             }
         }
 
+        /// <summary>
+        /// The sound card is the stand-in stubs/asound.conf (ALSA_CONFIG_PATH), which writes what is
+        /// played to played.wav in the working directory. Mono's player sends whole periods of
+        /// 125 ms only, so the series fills two: 2000 bytes at 8000 Hz.
+        /// </summary>
         [Fact]
-        public void PlayAndStopRunWithoutError()
+        public void PlaySourceSendsTheHeaderAndSamplesToTheSoundCard()
         {
-            using (var ui = new Ui(Ui.Temp("play.txt", "0;1000;-1000;0;1000;-1000")))
+            var played = Path.Combine(Environment.CurrentDirectory, "played.wav");
+            File.Delete(played);
+            var samples = Enumerable.Range(0, 1000).Select(i => (double)(i * 7 % 2000 - 1000)).ToArray();
+            using (var ui = new Ui(Ui.Temp("play.txt", string.Join(";", samples))))
             {
+                ((ComboBox)ui.Get("SampleRateBox")).SelectedIndex = 0;
+                ((NumericUpDown)ui.Get("ChannelsBox")).Value = 2;
                 ui.Click("PlaySourceButton");
+                System.Threading.Thread.Sleep(500);
                 ui.Click("StopAudioButton");
-                ui.Click("PlaySourceButton");
-                Assert.Equal(6, ui.Data.Length);
+                // ALSA writes the file when the device closes. Mono closes it only when the player
+                // is finalized, after the next Play replaces it or when the program ends, so the
+                // test closes it as the finalizer would.
+                var player = ui.Get("myPlayer");
+                ((IDisposable)player.GetType().GetField("adev", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(player)).Dispose();
+                var bytes = File.ReadAllBytes(played);
+                Assert.Equal(2, BitConverter.ToInt16(bytes, 22));
+                Assert.Equal(8000, BitConverter.ToInt32(bytes, 24));
+                Assert.Equal(16, BitConverter.ToInt16(bytes, 34));
+                Assert.Equal(samples, Enumerable.Range(0, (bytes.Length - 44) / 2).Select(i => (double)BitConverter.ToInt16(bytes, 44 + 2 * i)));
             }
         }
 
         [Fact]
         public void MultilayerAndTomoFilesImportAndExportOneLayerEach()
         {
-            var mxd = Ui.Temp("multi.MXD", "1;2;3\n4.5;5;6;7\n");
+            var mxd = Ui.Temp("multi.MXD", "1;2;3;4\n4.5;5;6;7\n");
             var exported = Ui.Temp("export.MXD");
             File.Delete(exported);
             using (var ui = new Ui())
@@ -139,7 +168,11 @@ namespace Data_Filter_2.Tests
                 Dialogs.File(exported);
                 ui.Click("multilayerProjectMXDToolStripMenuItem1");
                 var lines = File.ReadAllLines(exported).Where(l => l.Trim() != "").ToArray();
-                Assert.Equal(new[] { "1; 2; 3; ", "4.5; 5; 6; 7; " }, lines);
+                Assert.Equal(new[] { "1; 2; 3; 4; ", "4.5; 5; 6; 7; " }, lines);
+                Dialogs.File(exported);
+                ui.Click("multilayerProjectMXDToolStripMenuItem");
+                Assert.Equal(new[] { 1.0, 2, 3, 4 }, ui.Project.layers[0].data);
+                Assert.Equal(new[] { 4.5, 5, 6, 7 }, ui.Project.layers[1].data);
 
                 var tdaOut = Ui.Temp("exp");
                 Dialogs.Answer(f => f.GetType().Name == "DialogForm", f =>
@@ -152,10 +185,17 @@ namespace Data_Filter_2.Tests
                 Assert.Contains("      2.00      6.00", File.ReadAllText(tdaOut + ".002"));
 
                 // The first and the last line of a TDA file are skipped.
-                Dialogs.File(tdaOut + ".002");
+                Dialogs.File("\"" + tdaOut + ".001\" \"" + tdaOut + ".002\"");
                 ui.Click("tomoDataFileTDAToolStripMenuItem");
-                Assert.Single(ui.Project.layers);
-                Assert.Equal(new double[] { 4, 5, 6 }, ui.Data);
+                Assert.Equal(2, ui.Project.layers.Length);
+                Assert.Equal(new double[] { 1, 2, 3 }, ui.Project.layers[0].data);
+                Assert.Equal(new double[] { 4, 5, 6 }, ui.Project.layers[1].data);
+
+                var title = ui.Form.Text;
+                Dialogs.Answer(f => f.GetType().Name == "DialogForm", f => Dialogs.Find<Button>(f, c => c.Text.Contains("Cancel")).PerformClick());
+                ui.Click("tomoDataFileTDAToolStripMenuItem");
+                Assert.Equal(2, ui.Project.layers.Length);
+                Assert.Equal(title, ui.Form.Text);
             }
         }
 
@@ -168,8 +208,11 @@ namespace Data_Filter_2.Tests
                 var shiftY = (NumericUpDown)ui.Get("ShiftYBox");
                 var shiftX = (HScrollBar)ui.Get("ShiftXBox");
                 var cursor = (NumericUpDown)ui.Get("CursorPos");
+                var box = (Control)ui.Get("ImageBox");
                 ui.Click("BestFitButton");
                 var fitted = scaleX.Value;
+                Assert.Equal(Math.Min(scaleX.Maximum, (decimal)((box.Width - 120) / 2.0 / 4)), fitted);
+                Assert.Equal((decimal)((box.Height - 120) / 2.0 / 6), ((NumericUpDown)ui.Get("ScaleYBox")).Value);
                 Assert.Equal(-2m, shiftY.Value);
                 Assert.Equal(4, shiftX.Value);
 
@@ -191,30 +234,36 @@ namespace Data_Filter_2.Tests
             }
         }
 
+        static void Cut(Ui ui, bool inner, int start, int end, Action<string> refused = null)
+        {
+            Dialogs.Answer<CutForm>(f =>
+            {
+                Dialogs.Find<RadioButton>(f, r => r.Name == "Inner").Checked = inner;
+                Dialogs.Find<NumericUpDown>(f, n => n.Name == "EndBox").Value = end;
+                Dialogs.Find<NumericUpDown>(f, n => n.Name == "StartBox").Value = start;
+                ((Button)f.AcceptButton).PerformClick();
+            });
+            if (refused != null) Dialogs.Message(refused);
+            ui.Click("CutButton");
+        }
+
         [Fact]
-        public void CutKeepsTheInnerOrOuterPart()
+        public void CutKeepsTheInnerOrOuterPartAndRefusesFewerThanThreeValues()
         {
             using (var ui = new Ui(Ui.Temp("cut.txt", "0;1;2;3;4;5;6;7")))
             {
-                Dialogs.Answer<CutForm>(f =>
-                {
-                    Dialogs.Find<RadioButton>(f, r => r.Name == "Inner").Checked = true;
-                    Dialogs.Find<NumericUpDown>(f, n => n.Name == "EndBox").Value = 5;
-                    Dialogs.Find<NumericUpDown>(f, n => n.Name == "StartBox").Value = 2;
-                    ((Button)f.AcceptButton).PerformClick();
-                });
-                ui.Click("CutButton");
+                string msg = null;
+                Cut(ui, true, 2, 4, t => msg = t);
+                Assert.Contains("only 2 values", msg);
+                Assert.Equal(8, ui.Data.Length);
+
+                Cut(ui, true, 2, 5);
                 Assert.Equal(new double[] { 2, 3, 4 }, ui.Data);
+                Assert.Same(ui.Data, ui.Project.layers[0].data);
             }
             using (var ui = new Ui(Ui.Temp("cut.txt", "0;1;2;3;4;5;6;7")))
             {
-                Dialogs.Answer<CutForm>(f =>
-                {
-                    Dialogs.Find<NumericUpDown>(f, n => n.Name == "EndBox").Value = 5;
-                    Dialogs.Find<NumericUpDown>(f, n => n.Name == "StartBox").Value = 2;
-                    ((Button)f.AcceptButton).PerformClick();
-                });
-                ui.Click("CutButton");
+                Cut(ui, false, 2, 5);
                 Assert.Equal(new double[] { 0, 1, 6, 7 }, ui.Data);
             }
         }
@@ -257,12 +306,22 @@ namespace Data_Filter_2.Tests
                 Assert.Equal(3, ui.Project.layers.Length);
                 Assert.Equal(2, list.SelectedIndex);
 
+                list.SelectedIndex = 1;
+                Assert.Same(ui.Project.layers[1].data, ui.Data);
+
                 ((CheckBox)ui.Get("SubsetPlusOriginal")).Checked = false;
                 ui.Click("button2");
                 Assert.Equal(3, ui.Project.layers.Length);
                 Assert.Equal(new double[] { 1, 2.5, 4 }, ui.Project.layers[0].data);
                 Assert.Equal(new double[] { 1.5, 3.5, 5.5 }, ui.Project.layers[1].data);
                 Assert.Equal(new double[] { 4, 4.5, 5 }, ui.Project.layers[2].data);
+
+                ((CheckBox)ui.Get("SubsetPlusOriginal")).Checked = true;
+                var before = ui.Project.layers;
+                ui.Click("button2");
+                Assert.Equal(6, ui.Project.layers.Length);
+                Assert.Equal(new[] { before[0].data, before[1].data, before[2].data }, new[] { ui.Project.layers[0].data, ui.Project.layers[2].data, ui.Project.layers[4].data });
+                Assert.Equal(new double[] { 1.25, 3, 4.75 }, ui.Project.layers[1].data);
             }
         }
     }
