@@ -12,18 +12,6 @@ namespace Data_Filter_2.Tests
     /// <summary>The jobs that the first commit's own code does: files, sound, view, cut, amplify, layers.</summary>
     public class JobTests
     {
-        static byte[] Wav(short[] samples, int channels, int rate)
-        {
-            var ms = new MemoryStream();
-            var w = new BinaryWriter(ms);
-            w.Write(Encoding.ASCII.GetBytes("RIFF")); w.Write(36 + samples.Length * 2);
-            w.Write(Encoding.ASCII.GetBytes("WAVEfmt ")); w.Write(16); w.Write((short)1); w.Write((short)channels);
-            w.Write(rate); w.Write(rate * channels * 2); w.Write((short)(channels * 2)); w.Write((short)16);
-            w.Write(Encoding.ASCII.GetBytes("data")); w.Write(samples.Length * 2);
-            foreach (var s in samples) w.Write(s);
-            return ms.ToArray();
-        }
-
         [Fact]
         public void ViewSettingsAreSavedOnCloseAndRestoredAtTheNextStart()
         {
@@ -97,8 +85,7 @@ namespace Data_Filter_2.Tests
         [Fact]
         public void WavImportSetsTheAudioBoxesAndExportWritesTheSamplesBack()
         {
-            var wav = Ui.Temp("in.wav");
-            File.WriteAllBytes(wav, Wav(new short[] { 100, -200, 300, -400, 500, -600 }, 2, 22050));
+            var wav = Ui.Wav("in.wav", new short[] { 100, -200, 300, -400, 500, -600 }, 2, 22050);
             var outWav = Ui.Temp("out.wav");
             File.Delete(outWav);
             using (var ui = new Ui())

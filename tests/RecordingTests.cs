@@ -9,21 +9,6 @@ namespace Data_Filter_2.Tests
 {
     public class RecordingTests
     {
-        /// <summary>Writes a 16-bit mono PCM WAV file at 8000 Hz.</summary>
-        static string Wav(string name, short[] samples)
-        {
-            var path = Ui.Temp(name);
-            using (var w = new BinaryWriter(File.Create(path)))
-            {
-                w.Write("RIFF".ToCharArray()); w.Write(36 + samples.Length * 2); w.Write("WAVE".ToCharArray());
-                w.Write("fmt ".ToCharArray()); w.Write(16); w.Write((short)1); w.Write((short)1);
-                w.Write(8000); w.Write(16000); w.Write((short)2); w.Write((short)16);
-                w.Write("data".ToCharArray()); w.Write(samples.Length * 2);
-                foreach (var s in samples) w.Write(s);
-            }
-            return path;
-        }
-
         static void WaitFor(Func<bool> done)
         {
             var clock = Stopwatch.StartNew();
@@ -39,7 +24,7 @@ namespace Data_Filter_2.Tests
         {
             // 2500 samples are 0.3125 s: three full 100 ms buffers and a short last one.
             var samples = Enumerable.Range(0, 2500).Select(i => (short)((i * 97) % 60000 - 30000)).ToArray();
-            Environment.SetEnvironmentVariable("MICROPHONE_WAV", Wav("mic.wav", samples));
+            Environment.SetEnvironmentVariable("MICROPHONE_WAV", Ui.Wav("mic.wav", samples, 1, 8000));
             try
             {
                 using (var ui = new Ui(Ui.Temp("mic.txt", "1;2;3;4")))

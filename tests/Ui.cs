@@ -60,6 +60,21 @@ namespace Data_Filter_2.Tests
             Form.Dispose();
         }
 
+        /// <summary>Writes a 16-bit PCM WAV file in the test folder and returns its path.</summary>
+        public static string Wav(string name, short[] samples, int channels, int rate)
+        {
+            var path = Temp(name);
+            using (var w = new BinaryWriter(File.Create(path)))
+            {
+                w.Write("RIFF".ToCharArray()); w.Write(36 + samples.Length * 2); w.Write("WAVE".ToCharArray());
+                w.Write("fmt ".ToCharArray()); w.Write(16); w.Write((short)1); w.Write((short)channels);
+                w.Write(rate); w.Write(rate * channels * 2); w.Write((short)(channels * 2)); w.Write((short)16);
+                w.Write("data".ToCharArray()); w.Write(samples.Length * 2);
+                foreach (var s in samples) w.Write(s);
+            }
+            return path;
+        }
+
         public static string Temp(string name, string text = null)
         {
             var dir = Path.Combine(Path.GetTempPath(), "df2tests");
