@@ -324,6 +324,7 @@ namespace Data_Filter_2
             // of blue.
             if (StartPercent.Value == 10000 && EndPercent.Value == 10000) { elevation.Brush = Brushes.Red; }
             graf.DrawLine(elevation, P1, P2);
+            elevation.Dispose();
         }
         private void StartChanged(object sender, EventArgs e)
         {

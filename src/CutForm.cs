@@ -215,15 +215,15 @@ namespace Data_Filter_2
             {
                 for (int i = 0; i < database.Length; i++)
                 {
-                    if (i < StartBox.Value || i > EndBox.Value)
+                    if (i < StartBox.Value || i >= EndBox.Value)
                     {
                         temp.Add(database[i]);
                     }
                     else
                     {
-                        // Jumps past the inner range and the loop increment resumes at End + 1, so
-                        // Start 2, End 5 on 8 values keeps 0, 1, 6 and 7.
-                        i = (int)EndBox.Value;
+                        // Jumps past the inner range and the loop increment resumes at End, so
+                        // Start 2, End 5 on 8 values keeps 0, 1, 5, 6 and 7.
+                        i = (int)EndBox.Value - 1;
                     }
                 }
             }

@@ -250,45 +250,45 @@ namespace Data_Filter_2
                     {
                         Point upper1 = new Point(
                             0,
-                            centery - (int)(upperalarm * scaley)
+                            centery - (int)((upperalarm + shifty) * scaley)
                             );
 
                         Point upper2 = new Point(
                             0,
-                            centery - (int)((upperalarm-trasholdalarm) * scaley)
+                            centery - (int)((upperalarm - trasholdalarm + shifty) * scaley)
                             );
 
 
                         Point upper3 = new Point(
                             (ImageBox.Width),
-                            centery - (int)(upperalarm * scaley)
+                            centery - (int)((upperalarm + shifty) * scaley)
                             );
 
                         Point upper4 = new Point(
                             (ImageBox.Width),
-                            centery - (int)((upperalarm - trasholdalarm) * scaley)
+                            centery - (int)((upperalarm - trasholdalarm + shifty) * scaley)
                             );
 
 
                         Point lower1 = new Point(
                             0,
-                            centery - (int)(loweralarm * scaley)
+                            centery - (int)((loweralarm + shifty) * scaley)
                             );
 
                         Point lower2 = new Point(
                             0,
-                            centery - (int)((loweralarm + trasholdalarm) * scaley)
+                            centery - (int)((loweralarm + trasholdalarm + shifty) * scaley)
                             );
 
 
                         Point lower3 = new Point(
                             (ImageBox.Width),
-                            centery - (int)(loweralarm * scaley)
+                            centery - (int)((loweralarm + shifty) * scaley)
                             );
 
                         Point lower4 = new Point(
                             (ImageBox.Width),
-                            centery - (int)((loweralarm + trasholdalarm) * scaley)
+                            centery - (int)((loweralarm + trasholdalarm + shifty) * scaley)
                             );
 
                         g.DrawLine(Pens.Red, upper1, upper3);
@@ -647,6 +647,7 @@ namespace Data_Filter_2
                             g.FillRectangle(Brushes.Red, alarma);
                             g.DrawRectangle(Pens.Black, alarma);
                             g.DrawString(" Alarm!", alarmaf, Brushes.White, alarma);
+                            alarmaf.Dispose();
                         }
                     }
 
@@ -716,6 +717,8 @@ namespace Data_Filter_2
             }
             // Reset even when data is missing, so a repaint request is considered served.
             invalid = false;
+            redline.Dispose();
+            blueline.Dispose();
         }
 
 
@@ -1006,7 +1009,7 @@ namespace Data_Filter_2
 
             try
             {
-                FileStream load = File.Open(ofd.FileName, FileMode.Open);
+                FileStream load = File.Open(ofd.FileName, FileMode.Open, FileAccess.Read);
                 BinaryReader br = new BinaryReader(load);
 
                 // Every field is read at a fixed offset, which assumes the 44-byte layout Play
@@ -1147,7 +1150,7 @@ namespace Data_Filter_2
                                 // The position is set explicitly for every sample, so each read
                                 // starts on a sample boundary whatever width the read uses.
                                 load.Position = read + (i * blockalignvalue);
-                                array[i] = br.ReadChar();
+                                array[i] = br.ReadByte();
                             }
                             break;
                         case 2:
@@ -1161,7 +1164,8 @@ namespace Data_Filter_2
                             for (; i < items; i++)
                             {
                                 load.Position = read + (i * blockalignvalue);
-                                array[i] = br.ReadInt32();
+                                // Three bytes, least significant first; the top byte carries the sign.
+                                array[i] = br.ReadUInt16() | (br.ReadSByte() << 16);
                             }
                             break;
                         case 4:
@@ -1183,6 +1187,7 @@ namespace Data_Filter_2
                 catch (Exception ex)
                 {
                     System.Windows.Forms.MessageBox.Show("" + ex.Message + "\n\n" + ex.ToString());
+                    return;
                 }
                 finally
                 {
@@ -1218,7 +1223,7 @@ namespace Data_Filter_2
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Error: *" + adr + "*\n" + ex.Message + ex + ex.Data, "Wrong format or corupted file!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Error: *" + adress + "*\n" + ex.Message + ex + ex.Data, "Wrong format or corupted file!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             // The cursor range and window title are updated only when the current data has at

@@ -40,7 +40,7 @@ namespace Data_Filter_2
 
             try
             {
-                fs = File.Open(loadSound.FileName, FileMode.Open);
+                fs = File.Open(loadSound.FileName, FileMode.Open, FileAccess.Read);
                 System.IO.StreamReader filereader = new System.IO.StreamReader(fs, Encoding.ASCII);
                 char[] fileformat = new char[4] {'R','I','F','F'};
 
@@ -155,7 +155,7 @@ namespace Data_Filter_2
             }
             catch(Exception ex)
             {
-                System.Windows.Forms.MessageBox.Show("Error: *" + adr + "*\n" + ex.Message + ex + ex.Data, 
+                System.Windows.Forms.MessageBox.Show("Error: *" + adress + "*\n" + ex.Message + ex + ex.Data, 
                     "Wrong format or corupted file!",
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
@@ -366,6 +366,7 @@ namespace Data_Filter_2
         }
         void SortDataAZ(object sender, EventArgs e)
         {
+            if (LayersAdd.SelectedIndex < 0) return;
             // Arrays of three or fewer samples are left unsorted, but they are still written back
             // to the selected layer.
             if (data.Length > 3)
@@ -376,6 +377,7 @@ namespace Data_Filter_2
         }
         void SortDataZA(object sender, EventArgs e)
         {
+            if (LayersAdd.SelectedIndex < 0) return;
             if (data.Length > 3)
             {
                 data = FilterForm.Reverse(FilterForm.ShellSort(data));
@@ -412,6 +414,7 @@ namespace Data_Filter_2
         }
         void MakeDifferences(object sender, EventArgs e)
         {
+            if (LayersAdd.SelectedIndex < 0) return;
             // Differences only runs for more than four samples. The cursor range then follows the
             // new length.
             if (data.Length > 4)
@@ -530,6 +533,7 @@ namespace Data_Filter_2
         }
         void MakeAdditivesNow(Object sender, EventArgs e)
         {
+            if (LayersAdd.SelectedIndex < 0) return;
             data = Additives(data);
             pro.layers[LayersAdd.SelectedIndex].data = data;
             invalid = true;
@@ -559,6 +563,7 @@ namespace Data_Filter_2
         /// </summary>
         void AplyFilterToData(double[] filt)
         {
+            if (LayersAdd.SelectedIndex < 0) return;
             for (int i = 0; i < data.Length; i++) data[i] = filt[i];
             pro.layers[LayersAdd.SelectedIndex].data = data;
             invalid = true;
@@ -602,6 +607,7 @@ namespace Data_Filter_2
         }
         void SubstractFilteredNow(Object sender, EventArgs e)
         {
+            if (LayersAdd.SelectedIndex < 0) return;
             data = Substract(data, filt);
             pro.layers[LayersAdd.SelectedIndex].data = data;
             invalid = true;
@@ -653,6 +659,7 @@ namespace Data_Filter_2
         }
         void CutData(Object sender, EventArgs e)
         {
+            if (LayersAdd.SelectedIndex < 0) return;
             if (data == null || data.Length < 4) return;
             using (CutForm cut = new CutForm(data))
             {
@@ -669,6 +676,7 @@ namespace Data_Filter_2
         }
         void AmplifyNow(Object sender, EventArgs e)
         {
+            if (LayersAdd.SelectedIndex < 0) return;
             if (data == null || data.Length < 3) return;
             using (Amplifier amp = new Amplifier(data))
             {
@@ -759,7 +767,7 @@ namespace Data_Filter_2
 
                 this.Text = " " + System.Windows.Forms.Application.ProductName
                     + " │ build " + System.Windows.Forms.Application.ProductVersion
-                    + " │ " + System.Windows.Forms.Application.CompanyName + " │ " + pro.layers[LayersAdd.SelectedIndex].Name;
+                    + " │ " + System.Windows.Forms.Application.CompanyName + " │ " + pro.layers[pro.layers.Length > LayersAdd.SelectedIndex ? LayersAdd.SelectedIndex : 0].Name;
 
                 invalid = true;
             }
@@ -875,6 +883,8 @@ namespace Data_Filter_2
         void CopyLayer(Object sender, EventArgs e)
         {
             int ind = LayersAdd.SelectedIndex;
+            // Text typed into the layer box leaves no layer selected, and then no layer is changed.
+            if (ind < 0) return;
            // The samples are copied element by element, so the copy does not share its array with
            // the source layer.
            double[] newco = new double[pro.layers[LayersAdd.SelectedIndex].data.Length];
@@ -921,6 +931,7 @@ namespace Data_Filter_2
         }
         void SplitStereoNow(Object sender, EventArgs e)
         {
+            if (LayersAdd.SelectedIndex < 0) return;
             if (pro.layers == null) return;
 
             List<double> dataLeft = new List<double> { };

@@ -173,8 +173,7 @@ namespace Data_Filter_2
                 
                 List<double> dvalues = new List<double>();
                 string all = st.ReadToEnd();
-                // A trailing ';' leaves an empty last element. It fails to parse and counts as one
-                // error.
+                // A trailing ';' leaves an empty last element, which is skipped like any blank one.
                 string[] all2 = all.Split(";".ToCharArray());
                 string work = "";
 
@@ -184,7 +183,7 @@ namespace Data_Filter_2
                     a2 = a2.Replace('.', ',');
                     try
                     {
-                        if (a2 != null || a2 != "" || a2 != " ")
+                        if (a2 != null && a2 != "" && a2 != " ")
                         {
                             dvalues.Add(Convert.ToDouble(a2, commaDecimal));
                         }
@@ -196,8 +195,8 @@ namespace Data_Filter_2
                     }
                 }
 
-                // One failed token, such as the empty element after a trailing ';', is accepted
-                // silently. More than one, or fewer than three values, shows a warning.
+                // One failed token is accepted silently. More than one, or fewer than three values,
+                // shows a warning.
                 if (indexoferror > 1 || dvalues.Count < 3)
                 {
                     MessageBox.Show("In file\n\n" + openFileDialog1.FileName + "\nis " + indexoferror + " unexpectet records\n", "Error! " + work,
@@ -230,7 +229,7 @@ namespace Data_Filter_2
             }
             catch (Exception exc)
             {
-                MessageBox.Show("Error: *" + adr + "*\n" + exc.Message + exc + exc.Data, "Wrong format or corupted file!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Error: *" + adress + "*\n" + exc.Message + exc + exc.Data, "Wrong format or corupted file!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -312,7 +311,7 @@ namespace Data_Filter_2
                                 // Everything after the separating spaces is parsed as the value.
                                 string a2 = alllines[j].Substring(c);
                                 a2 = a2.Replace('.', ',');
-                                if (a2 != null || a2 != "" || a2 != " ")
+                                if (a2 != null && a2 != "" && a2 != " ")
                                 {
                                     dvalues.Add(Convert.ToDouble(a2, commaDecimal));
                                 }
@@ -323,7 +322,7 @@ namespace Data_Filter_2
                             }
                         }
                         // A file with fewer than three values stops the import at that file.
-                        // Layers already added stay in the project.
+                        // Layers already added stay in the project and are listed below.
                         if (dvalues.Count >= 3)
                         {
                             layer l = new layer();
@@ -333,9 +332,9 @@ namespace Data_Filter_2
                         }
                         else
                         {
-                            MessageBox.Show("In the File\n" + openFileDialog1.FileName + "\nis too few values\u200B\u200B!",
+                            MessageBox.Show("In the File\n" + openFileDialog1.FileNames[i] + "\nis too few values\u200B\u200B!",
                                 " Error!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                            return;
+                            break;
                         }
                     }
                 }
@@ -373,6 +372,13 @@ namespace Data_Filter_2
                 SetLayerNow(null,null);
                 FitGraph();
                 DCShiftCancel(null, null);
+                invalid = true;
+            }
+            else if (openFileDialog1.FileNames.Length > 0)
+            {
+                // No file gave a layer, so the list and the plot are emptied with the project.
+                CreateList();
+                data = null;
                 invalid = true;
             }
         }
@@ -537,20 +543,19 @@ namespace Data_Filter_2
                                 a2 = a2.Replace('.', ',');
                                 try
                                 {
-                                    if (a2 != null || a2 != "" || a2 != " ")
+                                    if (a2 != null && a2 != "" && a2 != " ")
                                     {
                                         dvalues.Add(Convert.ToDouble(a2, commaDecimal));
                                     }
                                 }
                                 catch (Exception exp)
                                 {
-                                    // Tokens that fail to parse, such as the empty one after a
-                                    // trailing ';', are dropped without notice.
+                                    // Tokens that fail to parse are dropped without notice.
                                     exp.Message.ToString();
                                 }
                             }
                             // A line with fewer than three values ends the import. The layers
-                            // before it stay.
+                            // before it stay and are listed below.
                             if (dvalues.Count >= 3)
                             {
                                 layer l = new layer();
@@ -560,9 +565,11 @@ namespace Data_Filter_2
                             }
                             else
                             {
-                                MessageBox.Show("In the File\n" + openFileDialog1.FileName + "\nis too few values\u200B\u200B!",
+                                MessageBox.Show("In the File\n" + openFileDialog1.FileNames[i] + "\nis too few values\u200B\u200B!",
                                     " Error!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                                return;
+                                // Ends the file loop as well as the line loop.
+                                i = openFileDialog1.FileNames.Length;
+                                break;
                             }
                         }
                     }
@@ -589,6 +596,12 @@ namespace Data_Filter_2
                 SetLayerNow(null, null);
                 FitGraph();
                 DCShiftCancel(null, null);
+                invalid = true;
+            }
+            else if (openFileDialog1.FileNames.Length > 0)
+            {
+                CreateList();
+                data = null;
                 invalid = true;
             }
         }

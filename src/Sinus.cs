@@ -251,9 +251,9 @@ namespace Data_Filter_2
             // gives 12 samples.
             for (int c = 0; c < LengthBox.Value * samplerate; ++c)
             {
-                // The angle grows by PI * 200 * frequency / samplerate per sample. Phase is turned
+                // The angle grows by PI * 2000 * frequency / samplerate per sample, with the frequency in kHz. Phase is turned
                 // from degrees to radians.
-                B.Add((double)(Math.Sin((c / 2d) * Math.PI / samplerate * (double)FrequencyBox.Value * 400d + (Math.PI / 180) * (double)PhaseBox.Value ) * (double)AmplitudeHeightBox.Value));
+                B.Add((double)(Math.Sin((c / 2d) * Math.PI / samplerate * (double)FrequencyBox.Value * 4000d + (Math.PI / 180) * (double)PhaseBox.Value ) * (double)AmplitudeHeightBox.Value));
                 // Stereo stores each value twice as interleaved pairs, which doubles the array
                 // length.
                 if (Stereo.Checked) { B.Add(B.Last<double>()); }

@@ -112,11 +112,11 @@ namespace Data_Filter_2
         }
 
         /// <summary>
-        /// Returns {min, max} over all layers, or null when layers is null.
+        /// Returns {min, max} over all layers, or null when there are no layers.
         /// </summary>
         public double[] MinMaxValue()
         {
-            if (layers == null) { return null; }
+            if (layers == null || layers.Length == 0) { return null; }
             double Min = layers[0].data.Min(), Max = layers[0].data.Max();
             if (layers.Length > 1)
             {

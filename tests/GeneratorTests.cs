@@ -22,10 +22,10 @@ namespace Data_Filter_2.Tests
             });
         }
 
-        /// <summary>The formula of the Sinus dialog for sample c.</summary>
+        /// <summary>A sine of frequency kHz at rate Hz, for sample c.</summary>
         static double Sin(int c, double rate, double frequency, double phase, double height)
         {
-            return Math.Sin(c * Math.PI * 200 * frequency / rate + phase * Math.PI / 180) * height;
+            return Math.Sin(c * Math.PI * 2000 * frequency / rate + phase * Math.PI / 180) * height;
         }
 
         static Ui Start()

@@ -85,7 +85,7 @@ namespace Data_Filter_2.Tests
         [Fact]
         public void WavImportSetsTheAudioBoxesAndExportWritesTheSamplesBack()
         {
-            var wav = Ui.Wav("in.wav", new short[] { 100, -200, 300, -400, 500, -600 }, 2, 22050);
+            var wav = Ui.Wav("in.wav", new[] { 100, -200, 300, -400, 500, -600 }, 2, 22050);
             var outWav = Ui.Temp("out.wav");
             File.Delete(outWav);
             using (var ui = new Ui())
@@ -105,6 +105,26 @@ namespace Data_Filter_2.Tests
                 Assert.Equal(22050, BitConverter.ToInt32(bytes, 24));
                 Assert.Equal(12, BitConverter.ToInt32(bytes, 40));
                 Assert.Equal(new short[] { 100, -200, 300, -400, 500, -600 }, Enumerable.Range(0, 6).Select(i => BitConverter.ToInt16(bytes, 44 + 2 * i)));
+            }
+        }
+
+        [Fact]
+        public void WavImportReadsEightAndTwentyFourBitSamples()
+        {
+            var eight = Ui.Wav("in8.wav", new[] { 0, 127, 128, 255 }, 1, 8000, 1);
+            var twentyFour = Ui.Wav("in24.wav", new[] { 100000, -5, 8388607, -8388608 }, 1, 8000, 3);
+            using (var ui = new Ui())
+            {
+                Dialogs.File(eight);
+                Dialogs.Message();
+                ui.Click("waveFileWAVToolStripMenuItem");
+                Assert.Equal(new double[] { 0, 127, 128, 255 }, ui.Data);
+
+                Dialogs.File(twentyFour);
+                Dialogs.Message();
+                ui.Click("waveFileWAVToolStripMenuItem");
+                Assert.Equal(new double[] { 100000, -5, 8388607, -8388608 }, ui.Data);
+                Assert.Equal(2, ui.Project.layers.Length);
             }
         }
 
@@ -186,6 +206,41 @@ namespace Data_Filter_2.Tests
             }
         }
 
+        /// <summary>A file or line with fewer than three values ends an import, and the layer list shows what was read.</summary>
+        [Fact]
+        public void ImportStoppedByTooFewValuesListsTheLayersReadBeforeIt()
+        {
+            var list = new Func<Ui, ComboBox>(ui => (ComboBox)ui.Get("LayersAdd"));
+            using (var ui = new Ui(Ui.Temp("three.txt", "1;2;3;4")))
+            {
+                ui.Click("CopyButton");
+                ui.Click("CopyButton");
+                Dialogs.File(Ui.Temp("blank.MXD", "1;2;3\n\n4;5;6\n"));
+                Dialogs.Message();
+                ui.Click("multilayerProjectMXDToolStripMenuItem");
+                Assert.Single(ui.Project.layers);
+                Assert.Single(list(ui).Items);
+                Assert.Equal(new double[] { 1, 2, 3 }, ui.Data);
+
+                var full = Ui.Temp("full.001", "x\n 0 1\n 1 2\n 2 3\n 3 4\nx\n");
+                var few = Ui.Temp("few.002", "x\n 0 1\nx\n");
+                string msg = null;
+                Dialogs.File("\"" + full + "\" \"" + few + "\"");
+                Dialogs.Message(t => msg = t);
+                ui.Click("tomoDataFileTDAToolStripMenuItem");
+                Assert.Contains(few, msg);
+                Assert.Single(ui.Project.layers);
+                Assert.Single(list(ui).Items);
+                Assert.Equal(new double[] { 1, 2, 3, 4 }, ui.Data);
+
+                Dialogs.File(few);
+                Dialogs.Message();
+                ui.Click("tomoDataFileTDAToolStripMenuItem");
+                Assert.Empty(list(ui).Items);
+                Assert.Null(ui.Data);
+            }
+        }
+
         [Fact]
         public void NavigationButtonsSetScalesShiftAndCursor()
         {
@@ -251,7 +306,7 @@ namespace Data_Filter_2.Tests
             using (var ui = new Ui(Ui.Temp("cut.txt", "0;1;2;3;4;5;6;7")))
             {
                 Cut(ui, false, 2, 5);
-                Assert.Equal(new double[] { 0, 1, 6, 7 }, ui.Data);
+                Assert.Equal(new double[] { 0, 1, 5, 6, 7 }, ui.Data);
             }
         }
 
@@ -295,6 +350,16 @@ namespace Data_Filter_2.Tests
 
                 list.SelectedIndex = 1;
                 Assert.Same(ui.Project.layers[1].data, ui.Data);
+
+                // Text typed into the layer box selects no layer; Copy and Sort then change nothing.
+                var text = typeof(ComboBox).GetField("textbox_ctrl", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(list);
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(text, new object[] { new KeyPressEventArgs('x') });
+                Assert.Equal(-1, list.SelectedIndex);
+                ui.Click("CopyButton");
+                ui.Click("SortZAButton");
+                Assert.Equal(3, ui.Project.layers.Length);
+                Assert.Equal(new double[] { 1, 3, 5 }, ui.Data);
+                list.SelectedIndex = 1;
 
                 ((CheckBox)ui.Get("SubsetPlusOriginal")).Checked = false;
                 ui.Click("button2");

@@ -23,7 +23,7 @@ namespace Data_Filter_2.Tests
         public void RecordMicrophoneAddsTheMicrophoneSamplesAsALayer()
         {
             // 2500 samples are 0.3125 s: three full 100 ms buffers and a short last one.
-            var samples = Enumerable.Range(0, 2500).Select(i => (short)((i * 97) % 60000 - 30000)).ToArray();
+            var samples = Enumerable.Range(0, 2500).Select(i => (i * 97) % 60000 - 30000).ToArray();
             Environment.SetEnvironmentVariable("MICROPHONE_WAV", Ui.Wav("mic.wav", samples, 1, 8000));
             try
             {

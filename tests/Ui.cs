@@ -60,17 +60,17 @@ namespace Data_Filter_2.Tests
             Form.Dispose();
         }
 
-        /// <summary>Writes a 16-bit PCM WAV file in the test folder and returns its path.</summary>
-        public static string Wav(string name, short[] samples, int channels, int rate)
+        /// <summary>Writes a PCM WAV file of 1 to 3 bytes a sample in the test folder and returns its path.</summary>
+        public static string Wav(string name, int[] samples, int channels, int rate, int bytes = 2)
         {
             var path = Temp(name);
             using (var w = new BinaryWriter(File.Create(path)))
             {
-                w.Write("RIFF".ToCharArray()); w.Write(36 + samples.Length * 2); w.Write("WAVE".ToCharArray());
+                w.Write("RIFF".ToCharArray()); w.Write(36 + samples.Length * bytes); w.Write("WAVE".ToCharArray());
                 w.Write("fmt ".ToCharArray()); w.Write(16); w.Write((short)1); w.Write((short)channels);
-                w.Write(rate); w.Write(rate * channels * 2); w.Write((short)(channels * 2)); w.Write((short)16);
-                w.Write("data".ToCharArray()); w.Write(samples.Length * 2);
-                foreach (var s in samples) w.Write(s);
+                w.Write(rate); w.Write(rate * channels * bytes); w.Write((short)(channels * bytes)); w.Write((short)(8 * bytes));
+                w.Write("data".ToCharArray()); w.Write(samples.Length * bytes);
+                foreach (var s in samples) w.Write(BitConverter.GetBytes(s), 0, bytes);
             }
             return path;
         }
