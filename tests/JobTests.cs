@@ -210,16 +210,16 @@ namespace Data_Filter_2.Tests
         [Fact]
         public void ImportStoppedByTooFewValuesListsTheLayersReadBeforeIt()
         {
-            var list = new Func<Ui, ComboBox>(ui => (ComboBox)ui.Get("LayersAdd"));
             using (var ui = new Ui(Ui.Temp("three.txt", "1;2;3;4")))
             {
+                var list = (ComboBox)ui.Get("LayersAdd");
                 ui.Click("CopyButton");
                 ui.Click("CopyButton");
                 Dialogs.File(Ui.Temp("blank.MXD", "1;2;3\n\n4;5;6\n"));
                 Dialogs.Message();
                 ui.Click("multilayerProjectMXDToolStripMenuItem");
                 Assert.Single(ui.Project.layers);
-                Assert.Single(list(ui).Items);
+                Assert.Single(list.Items);
                 Assert.Equal(new double[] { 1, 2, 3 }, ui.Data);
 
                 var full = Ui.Temp("full.001", "x\n 0 1\n 1 2\n 2 3\n 3 4\nx\n");
@@ -230,13 +230,13 @@ namespace Data_Filter_2.Tests
                 ui.Click("tomoDataFileTDAToolStripMenuItem");
                 Assert.Contains(few, msg);
                 Assert.Single(ui.Project.layers);
-                Assert.Single(list(ui).Items);
+                Assert.Single(list.Items);
                 Assert.Equal(new double[] { 1, 2, 3, 4 }, ui.Data);
 
                 Dialogs.File(few);
                 Dialogs.Message();
                 ui.Click("tomoDataFileTDAToolStripMenuItem");
-                Assert.Empty(list(ui).Items);
+                Assert.Empty(list.Items);
                 Assert.Null(ui.Data);
             }
         }
