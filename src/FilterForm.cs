@@ -44,6 +44,18 @@ namespace Data_Filter_2
 
         System.Media.SoundPlayer myPlayer = new System.Media.SoundPlayer();
 
+        // View and alarm state
+        int shiftx;
+        double shifty;
+        double min, max;
+        bool invalid;
+        int cursor;
+        int instantrefresh;
+        int centerx, centery;
+        bool alarmact, alarm;
+        double upperalarm, loweralarm, trasholdalarm;
+        string[] errors;
+
         /// <summary>
         /// A non-empty path loads that file before onload runs. onload then applies the saved view
         /// settings, so those settings replace the scales that the load fitted.
