@@ -16,18 +16,18 @@ namespace Data_Filter_2
         private CheckBox ActiveBox;
         private NumericUpDown UpperBox;
         private NumericUpDown LowerBox;
-        private NumericUpDown TrasholdBox;
+        private NumericUpDown ThresholdBox;
         private Label UpperLabel;
         private Label LowerLabel;
-        private Label TrasholdLabel;
+        private Label ThresholdLabel;
         private Label RangeLabel;
         private Button OkButton;
         private Button CancelButton1;
 
-        public decimal upper, lower, trashold;
+        public decimal upper, lower, threshold;
         public bool alarmactive;
 
-        public AlarmControl(double[] range, bool active, double upper, double lower, double trashold)
+        public AlarmControl(double[] range, bool active, double upper, double lower, double threshold)
         {
             InitializeComponent();
             RangeLabel.Text = "Data range: " + range[0] + "  ..  " + range[1];
@@ -39,11 +39,11 @@ namespace Data_Filter_2
             }
             UpperBox.Value = (decimal)upper;
             LowerBox.Value = (decimal)lower;
-            TrasholdBox.Value = (decimal)trashold;
+            ThresholdBox.Value = (decimal)threshold;
             ActiveBox.Checked = active;
             this.upper = UpperBox.Value;
             this.lower = LowerBox.Value;
-            this.trashold = TrasholdBox.Value;
+            this.threshold = ThresholdBox.Value;
             alarmactive = active;
         }
 
@@ -59,16 +59,16 @@ namespace Data_Filter_2
             ActiveBox = new CheckBox();
             UpperBox = new NumericUpDown();
             LowerBox = new NumericUpDown();
-            TrasholdBox = new NumericUpDown();
+            ThresholdBox = new NumericUpDown();
             UpperLabel = new Label();
             LowerLabel = new Label();
-            TrasholdLabel = new Label();
+            ThresholdLabel = new Label();
             RangeLabel = new Label();
             OkButton = new Button();
             CancelButton1 = new Button();
             ((ISupportInitialize)UpperBox).BeginInit();
             ((ISupportInitialize)LowerBox).BeginInit();
-            ((ISupportInitialize)TrasholdBox).BeginInit();
+            ((ISupportInitialize)ThresholdBox).BeginInit();
             SuspendLayout();
 
             // ActiveBox
@@ -116,21 +116,21 @@ namespace Data_Filter_2
             LowerLabel.TabIndex = 4;
             LowerLabel.Text = "Lower limit";
 
-            // TrasholdBox
-            TrasholdBox.DecimalPlaces = 3;
-            TrasholdBox.Location = new Point(12, 91);
-            TrasholdBox.Maximum = 1000000000m;
-            TrasholdBox.Name = "TrasholdBox";
-            TrasholdBox.Size = new Size(120, 20);
-            TrasholdBox.TabIndex = 5;
+            // ThresholdBox
+            ThresholdBox.DecimalPlaces = 3;
+            ThresholdBox.Location = new Point(12, 91);
+            ThresholdBox.Maximum = 1000000000m;
+            ThresholdBox.Name = "ThresholdBox";
+            ThresholdBox.Size = new Size(120, 20);
+            ThresholdBox.TabIndex = 5;
 
-            // TrasholdLabel
-            TrasholdLabel.AutoSize = true;
-            TrasholdLabel.Location = new Point(138, 93);
-            TrasholdLabel.Name = "TrasholdLabel";
-            TrasholdLabel.Size = new Size(54, 13);
-            TrasholdLabel.TabIndex = 6;
-            TrasholdLabel.Text = "Threshold";
+            // ThresholdLabel
+            ThresholdLabel.AutoSize = true;
+            ThresholdLabel.Location = new Point(138, 93);
+            ThresholdLabel.Name = "ThresholdLabel";
+            ThresholdLabel.Size = new Size(54, 13);
+            ThresholdLabel.TabIndex = 6;
+            ThresholdLabel.Text = "Threshold";
 
             // RangeLabel
             RangeLabel.AutoSize = true;
@@ -170,8 +170,8 @@ namespace Data_Filter_2
             Controls.Add(UpperLabel);
             Controls.Add(LowerBox);
             Controls.Add(LowerLabel);
-            Controls.Add(TrasholdBox);
-            Controls.Add(TrasholdLabel);
+            Controls.Add(ThresholdBox);
+            Controls.Add(ThresholdLabel);
             Controls.Add(RangeLabel);
             Controls.Add(OkButton);
             Controls.Add(CancelButton1);
@@ -181,7 +181,7 @@ namespace Data_Filter_2
             Text = "Alarming system";
             ((ISupportInitialize)UpperBox).EndInit();
             ((ISupportInitialize)LowerBox).EndInit();
-            ((ISupportInitialize)TrasholdBox).EndInit();
+            ((ISupportInitialize)ThresholdBox).EndInit();
             ResumeLayout(false);
             PerformLayout();
         }
@@ -202,7 +202,7 @@ namespace Data_Filter_2
         {
             upper = UpperBox.Value;
             lower = LowerBox.Value;
-            trashold = TrasholdBox.Value;
+            threshold = ThresholdBox.Value;
             alarmactive = ActiveBox.Checked;
             DialogResult = DialogResult.OK;
         }

@@ -267,34 +267,34 @@ namespace Data_Filter_2
             Progress.Value = 0;
             Progress.Visible = true;
 
-            List<double> TMP = new List<double>();
+            List<double> amplified = new List<double>();
             int I;
             for (I = 0; I < StartBox.Value; ++I)
             {
-                TMP.Add(data[I]);
+                amplified.Add(data[I]);
                 ++Progress.Value;
             }
 
-            int DiferL = (int)(EndBox.Value - StartBox.Value), DiferS = (int)StartBox.Value;
-            for (int I2 = 0; I2 < DiferL; ++I2)
+            int RangeLength = (int)(EndBox.Value - StartBox.Value), RangeStart = (int)StartBox.Value;
+            for (int I2 = 0; I2 < RangeLength; ++I2)
             {
                 // A rising ramp starts at the smaller gain. A falling one starts at the larger
                 // gain and counts down. With the example above, sample 50 is multiplied by 1.5.
                 if (StartPercent.Value < EndPercent.Value)
-                    TMP.Add((I2 * ActDif + End) * data[I2 + DiferS]);
+                    amplified.Add((I2 * ActDif + End) * data[I2 + RangeStart]);
                 else
-                    TMP.Add(((DiferL - I2) * ActDif + End) * data[I2 + DiferS]);
+                    amplified.Add(((RangeLength - I2) * ActDif + End) * data[I2 + RangeStart]);
 
                 ++Progress.Value;
             }
 
             for (int I3 = (int)EndBox.Value; I3 < data.Length; ++I3)
             {
-                TMP.Add(data[I3]);
+                amplified.Add(data[I3]);
                 ++Progress.Value;
             }
             
-            data = TMP.ToArray();
+            data = amplified.ToArray();
             Progress.Visible = false;
             DialogResult = DialogResult.OK;
             Close();

@@ -158,9 +158,9 @@ namespace Data_Filter_2
             invalid = true;
             if (FilterTypeBox.SelectedIndex == 1)
             {
-                // Filter type 1 shows the value divided by trashdivider; the other types show it
+                // Filter type 1 shows the value divided by thresholddivider; the other types show it
                 // raw.
-                FilterValueLabel.Text = (filter / trashdivider).ToString();
+                FilterValueLabel.Text = (filter / thresholddivider).ToString();
             }
             else
             {
@@ -245,7 +245,7 @@ namespace Data_Filter_2
 
                     // Red lines mark the alarm limits. Lime lines mark the levels the signal must
                     // get back past before the alarm clears. Upper levels are drawn inward by
-                    // trasholdalarm below upperalarm, lower ones inward above loweralarm.
+                    // thresholdalarm below upperalarm, lower ones inward above loweralarm.
                     if (alarmact == true)
                     {
                         Point upper1 = new Point(
@@ -255,7 +255,7 @@ namespace Data_Filter_2
 
                         Point upper2 = new Point(
                             0,
-                            centery - (int)((upperalarm - trasholdalarm + shifty) * scaley)
+                            centery - (int)((upperalarm - thresholdalarm + shifty) * scaley)
                             );
 
 
@@ -266,7 +266,7 @@ namespace Data_Filter_2
 
                         Point upper4 = new Point(
                             (ImageBox.Width),
-                            centery - (int)((upperalarm - trasholdalarm + shifty) * scaley)
+                            centery - (int)((upperalarm - thresholdalarm + shifty) * scaley)
                             );
 
 
@@ -277,7 +277,7 @@ namespace Data_Filter_2
 
                         Point lower2 = new Point(
                             0,
-                            centery - (int)((loweralarm + trasholdalarm + shifty) * scaley)
+                            centery - (int)((loweralarm + thresholdalarm + shifty) * scaley)
                             );
 
 
@@ -288,7 +288,7 @@ namespace Data_Filter_2
 
                         Point lower4 = new Point(
                             (ImageBox.Width),
-                            centery - (int)((loweralarm + trasholdalarm + shifty) * scaley)
+                            centery - (int)((loweralarm + thresholdalarm + shifty) * scaley)
                             );
 
                         g.DrawLine(Pens.Red, upper1, upper3);
@@ -585,24 +585,24 @@ namespace Data_Filter_2
 
                     // The cursor marks are placed with the same transform as the curves. cursor
                     // must index both data and filt; an index out of range ends up in errors.
-                    PointF decimalpoint1 = new PointF(
+                    PointF cursorpoint = new PointF(
                         (((((float)cursor + (float)shiftx) * (float)scalex + (float)centerx))),
                         ((((float)-data[cursor] - (float)shifty) * (float)scaley) + (float)centery));
 
-                    PointF decimalpointf1 = new PointF(
+                    PointF cursorpointf = new PointF(
                         (((((float)cursor + (float)shiftx) * (float)scalex + (float)centerx))),
                         ((((float)-filt[cursor] - (float)shifty) * (float)scaley) + (float)centery));
 
                     g.DrawRectangle(
                         redline, 
-                        decimalpoint1.X - dotsize/2, 
-                        decimalpoint1.Y - dotsize/2,
+                        cursorpoint.X - dotsize/2, 
+                        cursorpoint.Y - dotsize/2,
                         dotsize,
                         dotsize);
                     g.DrawRectangle(
                         linepenBlack,
-                        decimalpoint1.X - dotsize/2,
-                        decimalpoint1.Y - dotsize/2,
+                        cursorpoint.X - dotsize/2,
+                        cursorpoint.Y - dotsize/2,
                         dotsize,
                         dotsize);
 
@@ -610,21 +610,21 @@ namespace Data_Filter_2
 
                     g.DrawRectangle(
                         blueline,
-                        decimalpointf1.X - dotsize/2,
-                        decimalpointf1.Y - dotsize/2,
+                        cursorpointf.X - dotsize/2,
+                        cursorpointf.Y - dotsize/2,
                         dotsize,
                         dotsize);
                     g.DrawRectangle(
                         linepenBlack,
-                        decimalpointf1.X - dotsize/2,
-                        decimalpointf1.Y - dotsize/2,
+                        cursorpointf.X - dotsize/2,
+                        cursorpointf.Y - dotsize/2,
                         dotsize,
                         dotsize);
 
 
                     // The alarm uses hysteresis. It sets when the sample at the cursor leaves
                     // [loweralarm, upperalarm], and clears only once the sample is inside by more
-                    // than trasholdalarm on both sides. For example, with an upper limit of 100
+                    // than thresholdalarm on both sides. For example, with an upper limit of 100
                     // and a threshold of 10, it sets above 100 and clears below 90. The flag
                     // persists between paints.
                     if (alarmact == true)
@@ -634,7 +634,7 @@ namespace Data_Filter_2
                             alarm = true;
                         }
 
-                        if (alarm == true && data[cursor] < upperalarm - trasholdalarm && data[cursor] > loweralarm + trasholdalarm)
+                        if (alarm == true && data[cursor] < upperalarm - thresholdalarm && data[cursor] > loweralarm + thresholdalarm)
                         {
                             alarm = false;
                         }
@@ -661,8 +661,8 @@ namespace Data_Filter_2
                         // box below-right of the blue mark, so the two do not overlap.
                         Rectangle numberbox = new Rectangle(
                             (new Point(
-                                (int)decimalpoint1.X - 64,
-                                (int)decimalpoint1.Y - (int)(txtfont1.Size + 6) - 4)),
+                                (int)cursorpoint.X - 64,
+                                (int)cursorpoint.Y - (int)(txtfont1.Size + 6) - 4)),
                             (new Size(
                                 60,
                                 (int)(txtfont1.Size + 6)))
@@ -679,8 +679,8 @@ namespace Data_Filter_2
 
                         Rectangle numberboxf = new Rectangle(
                             (new Point(
-                                (int)decimalpointf1.X + 4,
-                                (int)decimalpointf1.Y + 4)),
+                                (int)cursorpointf.X + 4,
+                                (int)cursorpointf.Y + 4)),
                             (new Size(
                                 60,
                                 (int)(txtfont1.Size + 6)))
@@ -739,8 +739,8 @@ namespace Data_Filter_2
             {
                 case 1:
                     // Speed of changes limitation: each step is clamped to the limit that
-                    // SetFilter shows, filter / trashdivider.
-                    double s = filter / trashdivider;
+                    // SetFilter shows, filter / thresholddivider.
+                    double s = filter / thresholddivider;
                     y[0] = a[0];
                     for (int i = 1; i < a.Length; i++)
                     {

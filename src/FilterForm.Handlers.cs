@@ -219,8 +219,8 @@ namespace Data_Filter_2
                         sourceminmax[0] + "  /  " + sourceminmax[1]
                         + "\n" + filterminmax[0] + "  /  " + filterminmax[1];
 
-                Form about = new Statistics(outp);
-                about.Show();
+                Form stats = new Statistics(outp);
+                stats.Show();
             }
             else
             {
@@ -715,13 +715,13 @@ namespace Data_Filter_2
             if (data == null || data.Length < 3) return;
             // The alarm dialog starts from the current range and settings. They are applied only
             // when it closes with OK.
-            using (AlarmControl alarm = new AlarmControl(minmax(data), alarmact, upperalarm, loweralarm, trasholdalarm))
+            using (AlarmControl alarm = new AlarmControl(minmax(data), alarmact, upperalarm, loweralarm, thresholdalarm))
             {
                 if (alarm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                    upperalarm = (double)alarm.upper;
                    loweralarm = (double)alarm.lower;
-                   trasholdalarm = (double)alarm.trashold;
+                   thresholdalarm = (double)alarm.threshold;
                    alarmact = alarm.alarmactive;
                    return;
                 }

@@ -23,7 +23,7 @@ namespace Data_Filter_2
         string adr = "";        // Address of loaded file
 
         // Actual state
-        int trashdivider = 50;
+        int thresholddivider = 50;
 
         project pro = new project();
 
@@ -53,7 +53,7 @@ namespace Data_Filter_2
         int instantrefresh;
         int centerx, centery;
         bool alarmact, alarm;
-        double upperalarm, loweralarm, trasholdalarm;
+        double upperalarm, loweralarm, thresholdalarm;
         string[] errors;
 
         /// <summary>
@@ -122,7 +122,7 @@ namespace Data_Filter_2
         {
             //Importing Data from file. Support for file comprimation...
 
-            int indexoferror = 0;
+            int errorcount = 0;
             bool iscompressed = false;
             FileStream fs = null;
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
@@ -151,21 +151,21 @@ namespace Data_Filter_2
                 // Header bytes that mark a compressed file. They are compared one by one with the
                 // first three characters.
                 byte[] comprimedheader = new byte[]{0x1f,0x3f,0x08};
-                byte[] actualstring = new byte[3];
+                byte[] actualheader = new byte[3];
                 string comptest = strc.ReadToEnd();
                 char[] mychars = comptest.ToArray() ;
-                actualstring[0] = Convert.ToByte(mychars[0]);
-                actualstring[1] = Convert.ToByte(mychars[1]);
-                actualstring[2] = Convert.ToByte(mychars[2]);
+                actualheader[0] = Convert.ToByte(mychars[0]);
+                actualheader[1] = Convert.ToByte(mychars[1]);
+                actualheader[2] = Convert.ToByte(mychars[2]);
                 // Closing the reader also closes the stream, so the file is opened again to read
                 // it from the start.
                 fs.Flush();
                 fs.Close();
                 strc.Close(); strc.Dispose();
                 fs = File.Open(openFileDialog1.FileName, FileMode.Open, FileAccess.Read);
-                if (comprimedheader[0] == actualstring[0] &&
-                    comprimedheader[1] == actualstring[1] &&
-                    comprimedheader[2] == actualstring[2] )
+                if (comprimedheader[0] == actualheader[0] &&
+                    comprimedheader[1] == actualheader[1] &&
+                    comprimedheader[2] == actualheader[2] )
                 {
                     iscompressed = true;
                 }
@@ -186,10 +186,10 @@ namespace Data_Filter_2
                 List<double> dvalues = new List<double>();
                 string all = st.ReadToEnd();
                 // A trailing ';' leaves an empty last element, which is skipped like any blank one.
-                string[] all2 = all.Split(";".ToCharArray());
-                string work = "";
+                string[] tokens = all.Split(";".ToCharArray());
+                string lasterror = "";
 
-                foreach (string a in all2)
+                foreach (string a in tokens)
                 {
                     string a2 = a.Substring(0, a.Length);
                     a2 = a2.Replace('.', ',');
@@ -202,16 +202,16 @@ namespace Data_Filter_2
                     }
                     catch (Exception exp)
                     {
-                        work = exp.Message;
-                        indexoferror++;
+                        lasterror = exp.Message;
+                        errorcount++;
                     }
                 }
 
                 // One failed token is accepted silently. More than one, or fewer than three values,
                 // shows a warning.
-                if (indexoferror > 1 || dvalues.Count < 3)
+                if (errorcount > 1 || dvalues.Count < 3)
                 {
-                    MessageBox.Show("In file\n\n" + openFileDialog1.FileName + "\nis " + indexoferror + " unexpectet records\n", "Error! " + work,
+                    MessageBox.Show("In file\n\n" + openFileDialog1.FileName + "\nis " + errorcount + " unexpectet records\n", "Error! " + lasterror,
                         MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 // At least three values are needed to make a layer. Otherwise the load ends with
@@ -235,7 +235,7 @@ namespace Data_Filter_2
                 }
                 else
                 {
-                    MessageBox.Show("File\n" + openFileDialog1.FileName + "\nis corupted or wrong format!", " Error!" + work,
+                    MessageBox.Show("File\n" + openFileDialog1.FileName + "\nis corupted or wrong format!", " Error!" + lasterror,
                         MessageBoxButtons.OK, MessageBoxIcon.Exclamation);return;
                 }
             }
@@ -929,18 +929,18 @@ namespace Data_Filter_2
                 }
         private byte[]  ByteConvertor2(uint v)
         {
-            byte[] bye = new byte[2];
-            bye[0] = (byte)((v) & 0xff);
-            bye[1] = (byte)((v >> 8) & 0xff);       
-            return bye;
+            byte[] bytes = new byte[2];
+            bytes[0] = (byte)((v) & 0xff);
+            bytes[1] = (byte)((v >> 8) & 0xff);       
+            return bytes;
         }
         private byte[] ByteConvertor3(long v)
         {
-            byte[] bye = new byte[3];
-            bye[0] = (byte)((v) & 0xff);
-            bye[1] = (byte)((v >> 8) & 0xff);
-            bye[2] = (byte)((v >> 16) & 0xff);
-            return bye;
+            byte[] bytes = new byte[3];
+            bytes[0] = (byte)((v) & 0xff);
+            bytes[1] = (byte)((v >> 8) & 0xff);
+            bytes[2] = (byte)((v >> 16) & 0xff);
+            return bytes;
         }
         /// <summary>
         /// The double is first cut toward zero to a whole number. Only its low four bytes are kept.
@@ -948,12 +948,12 @@ namespace Data_Filter_2
         private byte[] ByteConvertor4(double v)
         {
             long long1 = (long)v;
-            byte[] bye = new byte[4];
-            bye[0] = (byte)((long1 ) & 0xff);
-            bye[1] = (byte)((long1 >> 8) & 0xff);
-            bye[2] = (byte)((long1 >> 16) & 0xff);
-            bye[3] = (byte)((long1 >> 24) & 0xff);
-            return bye;
+            byte[] bytes = new byte[4];
+            bytes[0] = (byte)((long1 ) & 0xff);
+            bytes[1] = (byte)((long1 >> 8) & 0xff);
+            bytes[2] = (byte)((long1 >> 16) & 0xff);
+            bytes[3] = (byte)((long1 >> 24) & 0xff);
+            return bytes;
         }
         private byte[] ByteConvertor(string s)
         {

@@ -246,19 +246,19 @@ namespace Data_Filter_2
 
         private void GenerateSin()
         {
-            System.Collections.Generic.List<double> B = new System.Collections.Generic.List<double>();
+            System.Collections.Generic.List<double> samples = new System.Collections.Generic.List<double>();
             // The comparison is in decimal, so a fractional count rounds up: 0.001 s at 11025 Hz
             // gives 12 samples.
             for (int c = 0; c < LengthBox.Value * samplerate; ++c)
             {
                 // The angle grows by PI * 2000 * frequency / samplerate per sample, with the frequency in kHz. Phase is turned
                 // from degrees to radians.
-                B.Add((double)(Math.Sin((c / 2d) * Math.PI / samplerate * (double)FrequencyBox.Value * 4000d + (Math.PI / 180) * (double)PhaseBox.Value ) * (double)AmplitudeHeightBox.Value));
+                samples.Add((double)(Math.Sin((c / 2d) * Math.PI / samplerate * (double)FrequencyBox.Value * 4000d + (Math.PI / 180) * (double)PhaseBox.Value ) * (double)AmplitudeHeightBox.Value));
                 // Stereo stores each value twice as interleaved pairs, which doubles the array
                 // length.
-                if (Stereo.Checked) { B.Add(B.Last<double>()); }
+                if (Stereo.Checked) { samples.Add(samples.Last<double>()); }
             }
-            database = B.ToArray();
+            database = samples.ToArray();
 
             // Setting OK closes the modal dialog.
             DialogResult = DialogResult.OK;

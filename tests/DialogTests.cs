@@ -105,7 +105,7 @@ namespace Data_Filter_2.Tests
                     // The lower limit cannot pass the upper one and the other way round.
                     lowerMax = lower.Maximum;
                     upperMin = upper.Minimum;
-                    Named<NumericUpDown>(f, "TrasholdBox").Value = 2;
+                    Named<NumericUpDown>(f, "ThresholdBox").Value = 2;
                     Named<CheckBox>(f, "ActiveBox").Checked = true;
                     ((Button)f.AcceptButton).PerformClick();
                 });
@@ -116,7 +116,7 @@ namespace Data_Filter_2.Tests
                 Assert.Equal(6m, lowerMax);
                 Assert.Equal(-1m, upperMin);
                 Assert.Equal(new object[] { 6.0, -1.0, 2.0, true },
-                    new[] { ui.Get("upperalarm"), ui.Get("loweralarm"), ui.Get("trasholdalarm"), ui.Get("alarmact") });
+                    new[] { ui.Get("upperalarm"), ui.Get("loweralarm"), ui.Get("thresholdalarm"), ui.Get("alarmact") });
 
                 var cursor = (NumericUpDown)ui.Get("CursorPos");
                 cursor.Value = 2;
@@ -131,7 +131,7 @@ namespace Data_Filter_2.Tests
                 Dialogs.Answer<AlarmControl>(f =>
                 {
                     again = new object[] { Named<NumericUpDown>(f, "UpperBox").Value, Named<NumericUpDown>(f, "LowerBox").Value,
-                        Named<NumericUpDown>(f, "TrasholdBox").Value, Named<CheckBox>(f, "ActiveBox").Checked };
+                        Named<NumericUpDown>(f, "ThresholdBox").Value, Named<CheckBox>(f, "ActiveBox").Checked };
                     Named<NumericUpDown>(f, "UpperBox").Value = 9;
                     Named<CheckBox>(f, "ActiveBox").Checked = false;
                     ((Button)f.CancelButton).PerformClick();
