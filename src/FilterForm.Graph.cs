@@ -40,7 +40,7 @@ namespace Data_Filter_2
 
             // The buffer holds 44 header bytes plus one sample width per element. For example,
             // 1000 samples at 16 bits need 1000 * 2 + 44 = 2044 bytes.
-            byte[] wavFile = new byte[(uint)DataLenght * BlockAlign + 44];
+            byte[] wavFile = new byte[DataLenght * BlockAlign + 44];
 
             // The stream is writable and wraps wavFile itself, so every Write below fills that
             // array directly.
@@ -50,7 +50,7 @@ namespace Data_Filter_2
             binWriter.Write(ByteConvertor("RIFF"));
             // The RIFF size counts everything after this field: 36 more header bytes plus the data
             // bytes. For 1000 mono 16-bit samples this is 36 + 2000 = 2036.
-            binWriter.Write((uint)(36u + DataLenght * BlockAlign));
+            binWriter.Write(36u + DataLenght * BlockAlign);
             binWriter.Write(ByteConvertor("WAVE"));
 
             binWriter.Write(ByteConvertor("fmt "));
@@ -60,16 +60,16 @@ namespace Data_Filter_2
 
             // Audio format 1 means uncompressed PCM.
             binWriter.Write((ushort)1);
-            binWriter.Write((ushort)Channels);
-            binWriter.Write((uint)SampleRate);
+            binWriter.Write(Channels);
+            binWriter.Write(SampleRate);
             // Byte rate = rate * channels * bytes per sample. For example, 44100 * 1 * 2 = 88200.
-            binWriter.Write((uint)(SampleRate * Channels * BlockAlign));
+            binWriter.Write(SampleRate * Channels * BlockAlign);
             // Block align is the byte size of one frame across all channels.
             binWriter.Write((ushort)(Channels * BlockAlign));
-            binWriter.Write((ushort)BitsPerSample);
+            binWriter.Write(BitsPerSample);
 
             binWriter.Write(ByteConvertor("data"));
-            binWriter.Write((uint)DataLenght * BlockAlign);
+            binWriter.Write(DataLenght * BlockAlign);
 
             // The converter is chosen by byte width. The default branch covers the 1-byte case.
             switch (BlockAlign)
@@ -84,7 +84,7 @@ namespace Data_Filter_2
                     break;
                 case 4:
                     for (int i = 0; i < field.Length; i++)
-                        binWriter.Write(ByteConvertor4((double)field[i]));
+                        binWriter.Write(ByteConvertor4(field[i]));
                     break;
                 default:
                     for (int i = 0; i < field.Length; i++)
@@ -152,8 +152,8 @@ namespace Data_Filter_2
         private void SetFilter(Object sender, EventArgs e)                                                  //Filter value change update
         {
             filter = FilterBox.Value;
-            NewText.Text = (double)filter / 100 + "% of new";
-            OldText.Text = (double)(10000 - filter)/100 + "% of old";
+            NewText.Text = filter / 100 + "% of new";
+            OldText.Text = (10000 - filter)/100 + "% of old";
             // Marks the graph for repaint with the new weight.
             invalid = true;
             if (FilterTypeBox.SelectedIndex == 1)
@@ -329,7 +329,7 @@ namespace Data_Filter_2
 
                             // The first pass has already run, so PassBox.Value passes in total are
                             // applied. A value of 1 means no extra loop.
-                            for (int i = 1; (decimal)i < PassBox.Value; i++)
+                            for (int i = 1; i < PassBox.Value; i++)
                             {
                                 front = Reverse(SelectFilterFunction(filt));
                                 back = SelectFilterFunction(Reverse(filt));
@@ -339,7 +339,7 @@ namespace Data_Filter_2
                         else
                         {
                             filt = SelectFilterFunction(data);
-                            for (int i = 1; (decimal)i < PassBox.Value; i++)
+                            for (int i = 1; i < PassBox.Value; i++)
                             {
                                 filt = SelectFilterFunction(filt);
                             }
@@ -391,7 +391,7 @@ namespace Data_Filter_2
                     // With more than one sample per pixel, blocks of value samples are averaged
                     // into one point each, which keeps the point count near the pixel count. For
                     // example, scalex 0.25 gives value 4, so 1000 samples become 250 points.
-                    if (value > 1 && (int)value < (int)data.Length)
+                    if (value > 1 && value < data.Length)
                     {
                         List<double> list1 = new List<double>();
                         List<double> list2 = new List<double>();
@@ -404,8 +404,8 @@ namespace Data_Filter_2
                         {
                             for (int j = 0; j < value; j++)
                             {
-                                sum1 = sum1 + (double)data[i + j];
-                                sum2 = sum2 + (double)filt[i + j];
+                                sum1 = sum1 + data[i + j];
+                                sum2 = sum2 + filt[i + j];
                             }
                             list1.Add(sum1 / value);sum1 = 0;
                             list2.Add(sum2 / value);sum2 = 0;
@@ -417,7 +417,7 @@ namespace Data_Filter_2
                         Point[] points2 = new Point[list1.Count];                                                                   //array of 'original' points
                         Point[] pointsf2 = new Point[list2.Count];
 
-                        for (int i = 0; i + 1 <= (int)list1.Count; i++)
+                        for (int i = 0; i + 1 <= list1.Count; i++)
                         {
                             // Block i starts at sample i * value, so averaged points sit where the
                             // block's first sample would be.
@@ -473,7 +473,7 @@ namespace Data_Filter_2
                                 // circle, since the points are then far enough apart to see.
                                 if (scalex >= 5)
                                 {
-                                    for (int i = 0; i < (int)pointc.Length; i++)
+                                    for (int i = 0; i < pointc.Length; i++)
                                     {
                                         g.DrawArc(redline, pointc[i].X - 1, pointc[i].Y - 1, 2, 2, 0, 360);
                                     }
@@ -492,7 +492,7 @@ namespace Data_Filter_2
 
                                 if (scalex >= 5)
                                 {
-                                    for (int i = 0; i < (int)pointfc.Length; i++)
+                                    for (int i = 0; i < pointfc.Length; i++)
                                     {
                                         g.DrawArc(blueline, pointfc[i].X - 1, pointfc[i].Y - 1, 2, 2, 0, 360);
                                     }
@@ -512,7 +512,7 @@ namespace Data_Filter_2
 
                     // In averaged mode, extrema get only a box, with no value labels. The test
                     // runs on the full-resolution filtered points, not the averaged ones.
-                    if (LocalMaxMin.Checked == true && value > 1 && (int)value < (int)data.Length)
+                    if (LocalMaxMin.Checked == true && value > 1 && value < data.Length)
                         {
                             // The test uses screen Y, where a larger Y means a smaller value. The
                             // first test therefore marks a local minimum and the second a local
@@ -537,7 +537,7 @@ namespace Data_Filter_2
                             if (pointsf[i - 1].Y < pointsf[i].Y && pointsf[i].Y > pointsf[i + 1].Y)
                             {
                                 g.DrawRectangle(linepenBlack, pointsf[i].X - 2, pointsf[i].Y - 2, 4, 4);
-                                PointF pointlocalf = (PointF)pointsf[i];
+                                PointF pointlocalf = pointsf[i];
                                 // The label shows the filtered value truncated to 2 decimals. For
                                 // example, 3.14159 shows as 3.14. The label sits below a minimum
                                 // and above a maximum, so it points at the curve.
@@ -556,7 +556,7 @@ namespace Data_Filter_2
                             if (pointsf[i - 1].Y > pointsf[i].Y && pointsf[i].Y < pointsf[i + 1].Y)
                             {
                                 g.DrawRectangle(linepenBlack, pointsf[i].X - 2, pointsf[i].Y - 2, 4, 4);
-                                PointF pointlocalf = (PointF)pointsf[i];
+                                PointF pointlocalf = pointsf[i];
                                 string toprint = "▲" + (int)((filt[i] * 100)) / 100.0;
                                 Rectangle tprect = new Rectangle(
                                     (new Point((int)pointlocalf.X - 4, (int)(pointlocalf.Y - ((int)((txtfont1.Size) + 6))))),
@@ -586,12 +586,12 @@ namespace Data_Filter_2
                     // The cursor marks are placed with the same transform as the curves. cursor
                     // must index both data and filt; an index out of range ends up in errors.
                     PointF cursorpoint = new PointF(
-                        (((((float)cursor + (float)shiftx) * (float)scalex + (float)centerx))),
-                        ((((float)-data[cursor] - (float)shifty) * (float)scaley) + (float)centery));
+                        (cursor + shiftx) * (float)scalex + centerx,
+                        ((float)-data[cursor] - (float)shifty) * (float)scaley + centery);
 
                     PointF cursorpointf = new PointF(
-                        (((((float)cursor + (float)shiftx) * (float)scalex + (float)centerx))),
-                        ((((float)-filt[cursor] - (float)shifty) * (float)scaley) + (float)centery));
+                        (cursor + shiftx) * (float)scalex + centerx,
+                        ((float)-filt[cursor] - (float)shifty) * (float)scaley + centery);
 
                     g.DrawRectangle(
                         redline, 
@@ -698,7 +698,7 @@ namespace Data_Filter_2
                     g.DrawRectangle(Pens.Gray, popisovepole);
                     g.DrawString("Position\nOriginal\nFiltered", txtfont2, Brushes.Black, popisovepoleinterne1);
                     // The position is shown 1-based, while cursor is a 0-based index.
-                    g.DrawString((int)(cursor + 1) + "\n" + (int)(data[cursor] * 100000) / 100000.0 + "\n" + (int)(filt[cursor] * 100000) / 100000.0, txtfont2, Brushes.Black, popisovepoleinterne2);
+                    g.DrawString((cursor + 1) + "\n" + (int)(data[cursor] * 100000) / 100000.0 + "\n" + (int)(filt[cursor] * 100000) / 100000.0, txtfont2, Brushes.Black, popisovepoleinterne2);
 
 
                     //
@@ -1079,7 +1079,7 @@ namespace Data_Filter_2
 
                 // The sample width comes from bits per sample only, not from the block align
                 // field. A zero width becomes 8 bytes so the division below cannot divide by zero.
-                int blockalignvalue = (int)bitspersample / 8;
+                int blockalignvalue = bitspersample / 8;
                 if (blockalignvalue <= 0) blockalignvalue = 8;
                 // Everything after the 44-byte header is treated as sample data, and a trailing
                 // partial sample is dropped. For example, 2045 bytes at 2 bytes each gives 1000
@@ -1121,7 +1121,7 @@ namespace Data_Filter_2
                         break;
                 }
 
-                Object msg = ("Num of Channels:\t" + channels +
+                string msg = ("Num of Channels:\t" + channels +
                               "\nBit per Smaple:\t" + bitspersample +
                               "\nChunk Size:\t" + chunksize +
                               "\nSubChunk Size:\t" + subchunk +
@@ -1129,7 +1129,7 @@ namespace Data_Filter_2
                               "\nByte Rate:\t\t" + byterate +
                               "\nSample Length:\t" + blockalignvalue + " [" + blockalignvalue * 8 + "bit]"
                               + "\nBlock Align:\t" + blockalign);
-                System.Windows.Forms.MessageBox.Show("" + msg);
+                System.Windows.Forms.MessageBox.Show(msg);
 
 
 

@@ -634,7 +634,6 @@ namespace Data_Filter_2
             }
             catch
             {
-                minmax(data);
                 ShiftYBox.Value = ShiftYBox.Maximum;
             }
         }
@@ -707,8 +706,7 @@ namespace Data_Filter_2
                 if (data[i] > max) max = data[i];
                 if (data[i] < min) min = data[i];
             }
-            Double[] output = {min,max};
-            return output;
+            return new Double[] {min,max};
         }
         void SetAlarm(Object sender, EventArgs e)
         {

@@ -20,7 +20,6 @@ namespace Data_Filter_2
         double[] filt = new double[0];  // Filtered data
         // Read files turn '.' into ',', so ',' is the decimal mark whatever the culture.
         static readonly NumberFormatInfo commaDecimal = new NumberFormatInfo { NumberDecimalSeparator = "," };
-        string adr = "";        // Address of loaded file
 
         // Actual state
         int thresholddivider = 50;
@@ -153,10 +152,9 @@ namespace Data_Filter_2
                 byte[] comprimedheader = new byte[]{0x1f,0x3f,0x08};
                 byte[] actualheader = new byte[3];
                 string comptest = strc.ReadToEnd();
-                char[] mychars = comptest.ToArray() ;
-                actualheader[0] = Convert.ToByte(mychars[0]);
-                actualheader[1] = Convert.ToByte(mychars[1]);
-                actualheader[2] = Convert.ToByte(mychars[2]);
+                actualheader[0] = Convert.ToByte(comptest[0]);
+                actualheader[1] = Convert.ToByte(comptest[1]);
+                actualheader[2] = Convert.ToByte(comptest[2]);
                 // Closing the reader also closes the stream, so the file is opened again to read
                 // it from the start.
                 fs.Flush();
@@ -180,7 +178,7 @@ namespace Data_Filter_2
                 }
                 else
                 {
-                    st = new StreamReader(fs, Encoding.ASCII); ;
+                    st = new StreamReader(fs, Encoding.ASCII);
                 }
                 
                 List<double> dvalues = new List<double>();
@@ -191,8 +189,7 @@ namespace Data_Filter_2
 
                 foreach (string a in tokens)
                 {
-                    string a2 = a.Substring(0, a.Length);
-                    a2 = a2.Replace('.', ',');
+                    string a2 = a.Replace('.', ',');
                     try
                     {
                         if (a2 != null && a2 != "" && a2 != " ")
@@ -293,8 +290,7 @@ namespace Data_Filter_2
                         bool nulline = false;
                         while (nulline == false)
                         {
-                            string s = "";
-                            s = strdr.ReadLine();
+                            string s = strdr.ReadLine();
                             if (s == null)
                             {
                                 nulline = true;
@@ -330,7 +326,7 @@ namespace Data_Filter_2
                             }
                             catch (Exception exp)
                             {
-                                MessageBox.Show(exp.Message); ;
+                                MessageBox.Show(exp.Message);
                             }
                         }
                         // A file with fewer than three values stops the import at that file.
@@ -534,8 +530,7 @@ namespace Data_Filter_2
                         bool nulline = false;
                         while (nulline == false)
                         {
-                            string s = "";
-                            s = strdr.ReadLine();
+                            string s = strdr.ReadLine();
                             // The final null from ReadLine is added too. The parse loop below
                             // stops at Count - 1 so it never reaches it.
                             alllines.Add(s);
@@ -551,8 +546,7 @@ namespace Data_Filter_2
                             string[] all = alllines[j].Split(";".ToCharArray());
                             foreach (string a in all)
                             {
-                                string a2 = a.Substring(0, a.Length);
-                                a2 = a2.Replace('.', ',');
+                                string a2 = a.Replace('.', ',');
                                 try
                                 {
                                     if (a2 != null && a2 != "" && a2 != " ")
@@ -560,10 +554,9 @@ namespace Data_Filter_2
                                         dvalues.Add(Convert.ToDouble(a2, commaDecimal));
                                     }
                                 }
-                                catch (Exception exp)
+                                catch (Exception)
                                 {
                                     // Tokens that fail to parse are dropped without notice.
-                                    exp.Message.ToString();
                                 }
                             }
                             // A line with fewer than three values ends the import. The layers
@@ -655,7 +648,7 @@ namespace Data_Filter_2
             ShiftXBox.Maximum = data.Length;
 
             CursorPos.Maximum = data.Length;
-            ShiftXBox.Value = (int)(data.Length / 2);
+            ShiftXBox.Value = data.Length / 2;
             shiftx = -ShiftXBox.Value;
             ShiftYBox.Value = 0;
             // NumericUpDown throws when Value is set outside Minimum..Maximum, so both scales are
@@ -1046,7 +1039,7 @@ namespace Data_Filter_2
                 }
             }
             int duty = 100;
-            using (ValueForm vfx = new ValueForm(1, 1000, 100, "Set duty"))
+            using (ValueForm vfx = new ValueForm(1, 1000, duty, "Set duty"))
             {
                 if (vfx.ShowDialog() == DialogResult.OK)
                 {
@@ -1097,7 +1090,7 @@ namespace Data_Filter_2
                 }
             }
             int sawheight = 50;
-            using (ValueForm sv = new ValueForm(2, 10000, 50, "Set saw height"))
+            using (ValueForm sv = new ValueForm(2, 10000, sawheight, "Set saw height"))
             {
                 if (sv.ShowDialog() == DialogResult.OK)
                 {
@@ -1111,7 +1104,7 @@ namespace Data_Filter_2
                 // The values run 0 to height - 1 and repeat. For example, height 4 gives
                 // 0,1,2,3,0,1,...
                 if (saw == sawheight) saw = 0;
-                data[i] = (double)saw;
+                data[i] = saw;
                 saw++;
             }
             int indxn = LayersAdd.SelectedIndex;

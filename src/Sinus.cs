@@ -253,7 +253,7 @@ namespace Data_Filter_2
             {
                 // The angle grows by PI * 2000 * frequency / samplerate per sample, with the frequency in kHz. Phase is turned
                 // from degrees to radians.
-                samples.Add((double)(Math.Sin((c / 2d) * Math.PI / samplerate * (double)FrequencyBox.Value * 4000d + (Math.PI / 180) * (double)PhaseBox.Value ) * (double)AmplitudeHeightBox.Value));
+                samples.Add(Math.Sin((c / 2d) * Math.PI / samplerate * (double)FrequencyBox.Value * 4000d + (Math.PI / 180) * (double)PhaseBox.Value ) * (double)AmplitudeHeightBox.Value);
                 // Stereo stores each value twice as interleaved pairs, which doubles the array
                 // length.
                 if (Stereo.Checked) { samples.Add(samples.Last<double>()); }
