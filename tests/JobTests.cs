@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Data_Filter_2.Tests
 {
-    /// <summary>The jobs that the first commit's own code does: files, sound, view, cut, amplify, layers.</summary>
+    /// <summary>The main window's jobs: files, sound, view, cut, amplify, layers.</summary>
     public class JobTests
     {
         [Fact]
